@@ -9,7 +9,6 @@ using Sollemex.Utils;
 
 namespace Sollemex.TempoLib
 {
-	[Serializable]
     public partial class GameInfo
 	{
         private string  eventName = "Not specified.";

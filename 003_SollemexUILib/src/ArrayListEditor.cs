@@ -783,7 +783,7 @@ namespace Sollemex.UILib
         {
             string editThis = (string)objToEdit;
 
-            TextBoxDialog tbDialog = new TextBoxDialog();
+            TextBoxMultiLineDialog tbDialog = new TextBoxMultiLineDialog();
 
             tbDialog.TextBoxText = editThis;
             DialogResult result = tbDialog.ShowDialog();

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Sollemex.Utils;
-using Sollemex.UILib.Utils;
 
 namespace Sollemex.UILib
 {

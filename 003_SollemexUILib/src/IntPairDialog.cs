@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Sollemex.Utils;
-using SSUtils;
 
 //The IntPairDialog is used to collect Point, Size, Rectangle and Padding settings from the user.
 

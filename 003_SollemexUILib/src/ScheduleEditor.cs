@@ -245,13 +245,13 @@ namespace Sollemex.UILib
             // keep whatever this editor last held, starting at 2.
             switch (repeatType)
             {
-                case Schedule.scheduleRepeatDaily:
+                case Schedule.REPEAT_Daily:
                     repeatFreqDaily = schedObj.RepeatFrequency;
                     break;
-                case Schedule.scheduleRepeatWeekly:
+                case Schedule.REPEAT_Weekly:
                     repeatFreqWeekly = schedObj.RepeatFrequency;
                     break;
-                case Schedule.scheduleRepeatMonthlyByDate:
+                case Schedule.REPEAT_MonthlyByDate:
                     repeatFreqMonthly = schedObj.RepeatFrequency;
                     break;
                 default:
@@ -326,7 +326,7 @@ namespace Sollemex.UILib
 
             switch (repeatType)
             {
-                case Schedule.scheduleRepeatDaily:
+                case Schedule.REPEAT_Daily:
                     repeatFreqRange = repeatFreqDailyRange;
                     textBoxIntRangeControlRepeatFrequency.IntegerRange = repeatFreqRange;
                     val = repeatFreqDaily;
@@ -336,7 +336,7 @@ namespace Sollemex.UILib
                     textBoxIntRangeControlRepeatFrequency.TextBoxValue = val;
                     lbRepeatUnits.Text = "days";
                     break;
-                case Schedule.scheduleRepeatWeekly:
+                case Schedule.REPEAT_Weekly:
                     repeatFreqRange = repeatFreqWeeklyRange;
                     textBoxIntRangeControlRepeatFrequency.IntegerRange = repeatFreqRange;
                     val = repeatFreqWeekly;
@@ -344,7 +344,7 @@ namespace Sollemex.UILib
                     textBoxIntRangeControlRepeatFrequency.TextBoxValue = val;
                     lbRepeatUnits.Text = "weeks";
                     break;
-                case Schedule.scheduleRepeatMonthlyByDate:
+                case Schedule.REPEAT_MonthlyByDate:
                     repeatFreqRange = repeatFreqMonthlyRange;
                     textBoxIntRangeControlRepeatFrequency.IntegerRange = repeatFreqRange;
                     val = repeatFreqMonthly;
@@ -436,7 +436,7 @@ namespace Sollemex.UILib
 
         void UIUpdate()
         {
-            if (schedObj.RepeatType == Schedule.scheduleRepeatMonthlyByDate)
+            if (schedObj.RepeatType == Schedule.REPEAT_MonthlyByDate)
                 expanderCtlMonthlybyDateOptions.Visible = true;
             else
             {
@@ -446,7 +446,7 @@ namespace Sollemex.UILib
                 expanderCtlMonthlybyDateOptions.IsExpanded = false;
             }
 
-            if (schedObj.RepeatType == Schedule.scheduleRepeatWeekly)
+            if (schedObj.RepeatType == Schedule.REPEAT_Weekly)
                 expanderCtlWeeklyOptions.Visible = true;
             else
             {
@@ -723,10 +723,10 @@ namespace Sollemex.UILib
 
             switch (repeatType)
             {
-                case Schedule.scheduleRepeatDaily:
+                case Schedule.REPEAT_Daily:
                     repeatFreqDaily = schedObj.RepeatFrequency;
                     break;
-                case Schedule.scheduleRepeatWeekly:
+                case Schedule.REPEAT_Weekly:
                     // A weekly schedule needs at least one day bit set.
                     if (schedObj.flagsDayOfWeek == 0)
                     {
@@ -743,7 +743,7 @@ namespace Sollemex.UILib
                     }
 
                     break;
-                case Schedule.scheduleRepeatMonthlyByDate:
+                case Schedule.REPEAT_MonthlyByDate:
                     if (schedObj.flagsDatesOfMonth == 0)
                     {
                         hasErrors = true;

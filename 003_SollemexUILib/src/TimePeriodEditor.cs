@@ -156,7 +156,7 @@ namespace Sollemex.UILib
 				tpObj.EndTime = tpObj.StartTime;
 				UIUtils.MessageWithSeveritySet(statusMsg, 
 					                                        "Start time later than End time. End was reset.",
-					                                        Severity.WARN);
+					                                        Severity.Warning);
 				
 			    
 			}
@@ -183,7 +183,7 @@ namespace Sollemex.UILib
 				return;
 
 			string msg = "Start time later than End time.";
-			StatusMessageSet(msg, Severity.ERROR);
+			StatusMessageSet(msg, Severity.Error);
 
 		}
 

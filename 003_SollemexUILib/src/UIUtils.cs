@@ -226,7 +226,7 @@ namespace Sollemex.UILib
                     aLabel.Image = null;
                     sSeverity = "";
                     break;
-                case ((int)(Severity.Information)):
+                case ((int)(Severity.Info)):
                     aLabel.Image = Sollemex.UILib.Properties.Resources.Info;
                     break;
                 case ((int)(Severity.Warning)):
@@ -762,13 +762,13 @@ namespace Sollemex.UILib
         /// <param name="allowEdit">True to allow editing of the text.</param>
         public static void EZTextEditor(string textToView, string title, bool allowEdit)
         {
-            TextEditor tEdit = new TextEditor();
-            tEdit.TextBoxText = textToView;
+            RichTextDialog tEdit = new RichTextDialog();
+            tEdit.RichTextBoxText = textToView;
             // The title is turned into a valid file name because the editor uses it as its file
             // name.
             string newTitle = SSUtils.GetValidFileNameFromString(title);
-            tEdit.FileName = newTitle;
-            tEdit.EnableEdit = allowEdit;
+            tEdit.FileSaveName = newTitle;
+            tEdit.RichTextBoxReadOnly = !allowEdit;
             tEdit.ShowDialog();
             tEdit.Dispose();
         }
@@ -1348,11 +1348,11 @@ namespace Sollemex.UILib
         public static void ViewMenuStripAccessibleNames(MenuStrip aMenuStrip)
         {
             System.Text.StringBuilder txtToEdit = UIUtils.GetMenuStripAccessibleNames(aMenuStrip);
-            TextEditor tEdit = new TextEditor();
-            tEdit.TextBoxText = txtToEdit.ToString();
+            RichTextDialog tEdit = new RichTextDialog();
+            tEdit.RichTextBoxText = txtToEdit.ToString();
             string newTitle = "Menu Shortcut Keys";
-            tEdit.FileName = newTitle;
-            tEdit.EnableEdit = false;
+            tEdit.FileSaveName = newTitle;
+            tEdit.RichTextBoxReadOnly = true;
             tEdit.ShowDialog();
             tEdit.Dispose();
         }
@@ -1544,7 +1544,7 @@ namespace Sollemex.UILib
                 ss = "Text Entry";
             }
 
-            TextBoxDialog txtBoxDlg = new TextBoxDialog();
+            TextBoxMultiLineDialog txtBoxDlg = new TextBoxMultiLineDialog();
             txtBoxDlg.Title = ss;
             txtBoxDlg.Description = "Enter text, then press OK.";
             txtBoxDlg.TextBoxText = stringIn;

@@ -1,5 +1,6 @@
 using System;
 using Sollemex.UtilsBase;
+using DalvoVel = Sollemex.UtilsBase.SSUtils;
 using System.Collections.Generic;
 
 namespace Sollemex.Utils

@@ -1,5 +1,6 @@
 using System;
 using Sollemex.UtilsBase;
+using DalvoVel = Sollemex.UtilsBase.SSUtils;
 
 namespace Sollemex.Utils
 {

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Windows.Forms;
 using Sollemex.UtilsBase;
+using DalvoVel = Sollemex.UtilsBase.SSUtils;
 
 namespace Sollemex.Utils
 {

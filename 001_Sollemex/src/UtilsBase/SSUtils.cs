@@ -160,7 +160,7 @@ namespace Sollemex.UtilsBase
         //----------------------------------------------------------------
         public static string appName = "Unknown";
         // Application Singleton members.
-        private static Sollemex.Utils.SKU applicationSKU = null;
+        private static Sollemex.Utils.SKU applicationSKU;
         public static string di = "DE38AF90";
 
         // File and directory paths site.
@@ -456,7 +456,7 @@ namespace Sollemex.UtilsBase
                     soundPlayer1.PlayLooping();
                 }
 
-                if (playMode == SoundPlayMode.PlaySkipSound)
+                if (playMode == SoundPlayMode.PlayOnce)
                 {
                     soundPlayer1.Play();
                 }
