@@ -3010,6 +3010,7 @@ namespace Sollemex.UtilsBase
 
                 writer = new XmlTextWriter(outFilePathForXform, System.Text.Encoding.UTF8);
                 writer.Formatting = System.Xml.Formatting.Indented;
+                xslt.Transform(pdf, null, writer);
             }
 
             catch (System.Exception e)
