@@ -1,0 +1,97 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Sollemex.Tests
+{
+    /// <summary>
+    /// Drives the libraries' modal dialogs as a user would: waits for the dialog to show, works
+    /// its controls, then presses one of its buttons.
+    /// </summary>
+    static class Ui
+    {
+        /// <summary>
+        /// When the next visible form of type T shows, runs act on it. act presses the button that
+        /// closes the dialog.
+        /// </summary>
+        public static void OnNextDialog<T>(Action<T> act) where T : Form
+        {
+            OnNextDialog(act, form => true);
+        }
+
+        static void OnNextDialog<T>(Action<T> act, Func<T, bool> match) where T : Form
+        {
+            Timer timer = new Timer();
+            timer.Interval = 20;
+            timer.Tick += (s, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible && match(f));
+                if (form == null)
+                    return;
+                timer.Stop();
+                timer.Dispose();
+                act(form);
+            };
+            timer.Start();
+        }
+
+        /// <summary>
+        /// When the next common dialog of type T (a file or colour dialog) shows, runs act on it.
+        /// </summary>
+        public static void OnNextCommonDialog<T>(Action<T> act) where T : CommonDialog
+        {
+            OnNextDialog<Form>(form => act((T)Get<CommonDialog>(form, "owner")), form => form.GetType().Name == "DialogForm");
+        }
+
+        /// <summary>
+        /// Types a name into the next file dialog and presses its Open or Save button.
+        /// </summary>
+        public static void AnswerFileDialog(string fileName)
+        {
+            OnNextCommonDialog<FileDialog>(dlg =>
+            {
+                Get<ComboBox>(dlg, "fileNameComboBox").Text = fileName;
+                Get<Button>(dlg, "openSaveButton").PerformClick();
+            });
+        }
+
+        public static void PressOK(Form dialog)
+        {
+            Get<Button>(dialog, "btOK").PerformClick();
+        }
+
+        public static void PressCancel(Form dialog)
+        {
+            Get<Button>(dialog, "btCancel").PerformClick();
+        }
+
+        /// <summary>
+        /// A designer field of the control, such as a text box.
+        /// </summary>
+        public static T Get<T>(object owner, string field)
+        {
+            for (Type t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo fi = t.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (fi != null)
+                    return (T)fi.GetValue(owner);
+            }
+            throw new ArgumentException(field);
+        }
+
+        /// <summary>
+        /// Pumps messages until done is true or the time is up.
+        /// </summary>
+        public static bool WaitFor(Func<bool> done, int milliseconds)
+        {
+            DateTime giveUp = DateTime.Now.AddMilliseconds(milliseconds);
+            while (!done() && DateTime.Now < giveUp)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(5);
+            }
+            return done();
+        }
+    }
+}
