@@ -69,9 +69,9 @@ namespace Sollemex.Tests
         /// <summary>
         /// A designer field of the control, such as a text box.
         /// </summary>
-        public static T Get<T>(object owner, string field)
+        public static T Get<T>(object owner, string field, Type declaringType = null)
         {
-            for (Type t = owner.GetType(); t != null; t = t.BaseType)
+            for (Type t = declaringType ?? owner.GetType(); t != null; t = t.BaseType)
             {
                 FieldInfo fi = t.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
                 if (fi != null)
