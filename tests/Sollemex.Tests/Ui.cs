@@ -56,6 +56,15 @@ namespace Sollemex.Tests
             });
         }
 
+        /// <summary>
+        /// Presses the button of the next message box that gives the answer.
+        /// </summary>
+        public static void AnswerMessageBox(DialogResult answer)
+        {
+            OnNextDialog<Form>(box => box.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == answer.ToString()).PerformClick(),
+                box => box.GetType().Name == "MessageBoxForm");
+        }
+
         public static void PressOK(Form dialog)
         {
             Get<Button>(dialog, "btOK").PerformClick();
