@@ -766,7 +766,7 @@ namespace Sollemex.UILib
         /// Always clears the background image first, so if no path is given or the file cannot be
         /// loaded, the button ends up with no background image and no placeholder.
         /// </summary>
-        private void ButtonSetAttributes(Button aButton, AttrId attrFlags, DispAttrs ctlAttrs, bool displayImage, bool displayBackgndImage)
+        public static void ButtonSetAttributes(Button aButton, AttrId attrFlags, DispAttrs ctlAttrs, bool displayImage, bool displayBackgndImage)
         {
             if (IsAttrFlagSet(AttrId.TextAlignment, attrFlags))
             {

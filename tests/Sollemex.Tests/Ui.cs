@@ -11,6 +11,19 @@ namespace Sollemex.Tests
     /// </summary>
     static class Ui
     {
+        static Ui()
+        {
+            // A dialog that no test answers would wait for ever: end the run instead.
+            System.Threading.Thread watchdog = new System.Threading.Thread(() =>
+            {
+                System.Threading.Thread.Sleep(TimeSpan.FromMinutes(5));
+                Console.Error.WriteLine("Test run stopped: a dialog was left open.");
+                Environment.Exit(3);
+            });
+            watchdog.IsBackground = true;
+            watchdog.Start();
+        }
+
         /// <summary>
         /// When the next visible form of type T shows, runs act on it. act presses the button that
         /// closes the dialog.
