@@ -391,7 +391,7 @@ namespace Sollemex.TempoLib
 
             if (AutoAdvancePeriods)
                 returnDeff += deff + "Auto advance to next period when a period time expires.";
-            if (!SynchronizePeriods)
+            if (SynchronizePeriods)
                 returnDeff += deff + "All players advance to the next period at the same time.";
             if (CarryForwardUnusedTime)
                 returnDeff += deff + "Carry forward any remaining time to next period. ";

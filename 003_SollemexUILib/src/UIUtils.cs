@@ -172,7 +172,7 @@ namespace Sollemex.UILib
                 // A null name returns null without logging, because no exception is thrown.
                 if (filename != null)
                 {
-                    bMap = new Bitmap(filename);
+                    bMap = new Bitmap(new MemoryStream(File.ReadAllBytes(filename)));
                 }
             }
             catch (Exception ex)
