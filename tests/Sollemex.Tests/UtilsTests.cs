@@ -284,9 +284,14 @@ namespace Sollemex.Tests
             }
             // Through the null sound device (stubs/asound.conf) each play returns at once.
             SSUtils.SoundPlay(wav, SoundPlayMode.Repeat, 2);
+            // Mono's player can crash when one asynchronous play starts or stops within moments
+            // of another, so the test leaves each a little time.
             SSUtils.SoundPlay(wav, SoundPlayMode.PlayOnce, 0);
+            Thread.Sleep(100);
             SSUtils.SoundPlay(wav, SoundPlayMode.Loop, 0);
+            Thread.Sleep(100);
             SSUtils.SoundStop();
+            Thread.Sleep(100);
         }
 
         [Fact]
