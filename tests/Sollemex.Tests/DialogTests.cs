@@ -57,6 +57,8 @@ namespace Sollemex.Tests
             Assert.Contains("SKU: " + SSUtils.ApplicationSKU, details);
             Assert.Contains("OS Version: " + SSUtils.osFullName, details);
             Assert.Contains("Build: " + Application.ProductVersion, details);
+            string[] version = Application.ProductVersion.Split('.');
+            Assert.Contains("V.r: Version " + version[0] + " release " + version[1], details);
         }
     }
 }
