@@ -14,9 +14,7 @@ namespace Sollemex.Tests
     {
         static string TempFile(string name)
         {
-            string dir = Path.Combine(Path.GetTempPath(), "sollemex-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            return Path.Combine(dir, name);
+            return Path.Combine(UtilsTests.TempDir(), name);
         }
 
         static void PickColor(int red, int green, int blue)

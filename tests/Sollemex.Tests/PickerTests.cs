@@ -100,7 +100,7 @@ namespace Sollemex.Tests
         [Fact]
         public void TextEditorSavesItsTextToAFile()
         {
-            string file = Path.Combine(Path.GetTempPath(), "sollemex-" + Guid.NewGuid().ToString("N") + ".txt");
+            string file = Path.Combine(UtilsTests.TempDir(), "notes.txt");
             Ui.OnNextDialog<RichTextDialog>(dlg =>
             {
                 Assert.False(dlg.RichTextBoxReadOnly);

@@ -15,7 +15,7 @@ namespace Sollemex.Tests
 {
     public class UtilsTests
     {
-        static string TempDir()
+        internal static string TempDir()
         {
             string dir = Path.Combine(Path.GetTempPath(), "sollemex-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
