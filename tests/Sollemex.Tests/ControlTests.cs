@@ -249,6 +249,7 @@ namespace Sollemex.Tests
                 picker.ShowFilenameOnly = true;
                 host.Controls.Add(picker);
                 host.Show();
+                Ui.FileDialogLastFolder(Path.GetDirectoryName(file));
                 Ui.AnswerFileDialog(file);
                 Ui.Get<Button>(picker, "btFileOpen").PerformClick();
                 Assert.True(picker.IsFilenameChanged);
@@ -325,6 +326,7 @@ namespace Sollemex.Tests
         public void FileDialogsSaveAndOpenObjects()
         {
             string file = TempFile("game.dat");
+            SSUtils.appUserDocsPath = Path.GetDirectoryName(file);
             FileDialogParms parms = new FileDialogParms();
             parms.FileName = file;
             Ui.AnswerFileDialog(file);
@@ -342,6 +344,7 @@ namespace Sollemex.Tests
             FileDialogParms openParms = new FileDialogParms();
             openParms.AddFilter("Games (*.dat)| *.dat");
             openParms.BuildFilter();
+            openParms.InitialDirectory = Path.GetDirectoryName(file);
             Ui.AnswerFileDialog(other);
             Assert.Equal("second", ((Doc)UIUtils.OpenFile(openParms)).Title);
             Assert.Equal(other, FileDialogParms.PreviousOpenedDirectory);

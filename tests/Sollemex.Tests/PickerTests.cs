@@ -6,6 +6,7 @@ using System.IO;
 using System.Windows.Forms;
 using Sollemex.UILib;
 using Sollemex.Utils;
+using Sollemex.UtilsBase;
 using Xunit;
 
 namespace Sollemex.Tests
@@ -101,6 +102,7 @@ namespace Sollemex.Tests
         public void TextEditorSavesItsTextToAFile()
         {
             string file = Path.Combine(UtilsTests.TempDir(), "notes.txt");
+            SSUtils.appUserDocsPath = Path.GetDirectoryName(file);
             Ui.OnNextDialog<RichTextDialog>(dlg =>
             {
                 Assert.False(dlg.RichTextBoxReadOnly);

@@ -11,12 +11,16 @@ namespace Sollemex.Tests
     /// </summary>
     static class Ui
     {
+        static DateTime lastAnswer = DateTime.Now;
+
         static Ui()
         {
-            // A dialog that no test answers would wait for ever: end the run instead.
+            // A dialog that no test answers would wait for ever: end the run when none has been
+            // answered for a minute (a whole run takes well under that).
             System.Threading.Thread watchdog = new System.Threading.Thread(() =>
             {
-                System.Threading.Thread.Sleep(TimeSpan.FromMinutes(5));
+                while (DateTime.Now - lastAnswer < TimeSpan.FromMinutes(1))
+                    System.Threading.Thread.Sleep(1000);
                 Console.Error.WriteLine("Test run stopped: a dialog was left open.");
                 Environment.Exit(3);
             });
@@ -44,6 +48,7 @@ namespace Sollemex.Tests
                     return;
                 timer.Stop();
                 timer.Dispose();
+                lastAnswer = DateTime.Now;
                 act(form);
             };
             timer.Start();
@@ -76,6 +81,38 @@ namespace Sollemex.Tests
         {
             OnNextDialog<Form>(box => box.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == answer.ToString()).PerformClick(),
                 box => box.GetType().Name == "MessageBoxForm");
+        }
+
+        /// <summary>
+        /// Makes dir the folder that Mono's file dialog opens in when the caller gives it none (the
+        /// folder it last showed). A test that answers a file dialog keeps it on a folder of its
+        /// own with no images: Mono's dialog hangs when pressed while it makes thumbnails.
+        /// </summary>
+        public static void FileDialogLastFolder(string dir)
+        {
+            Type config = typeof(FileDialog).Assembly.GetType("System.Windows.Forms.MWFConfig");
+            config.GetMethod("SetValue", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)
+                .Invoke(null, new object[] { "FileDialog", "LastFolder", dir });
+        }
+
+        /// <summary>
+        /// True when the middle of the control, where a user clicks, shows in the form's client area
+        /// and no other control lies over it.
+        /// </summary>
+        public static bool Shows(Form form, Control control)
+        {
+            System.Drawing.Point middle = control.PointToScreen(new System.Drawing.Point(control.Width / 2, control.Height / 2));
+            if (!form.ClientRectangle.Contains(form.PointToClient(middle)))
+                return false;
+            Control at = form;
+            for (Control child = form; child != null; child = at.GetChildAtPoint(at.PointToClient(middle), GetChildAtPointSkip.Invisible))
+                at = child;
+            return at == control;
+        }
+
+        public static bool OKAndCancelShow(Form dialog)
+        {
+            return Shows(dialog, Get<Button>(dialog, "btOK")) && Shows(dialog, Get<Button>(dialog, "btCancel"));
         }
 
         public static void PressOK(Form dialog)
