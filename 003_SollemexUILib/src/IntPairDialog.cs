@@ -587,7 +587,7 @@ namespace Sollemex.UILib
             // With the designer panel width of 466, two values give 466 * 0.5 + 60 = 293, which
             // the 300 minimum width raises to 300. Four values give 526, which the 500 maximum
             // lowers to 500.
-            this.Width = (int)(this.tableLayoutPanel1.Width * sizeRatio) + buttonWidth;
+            this.Width = Math.Min(Math.Max((int)(this.tableLayoutPanel1.Width * sizeRatio) + buttonWidth, this.MinimumSize.Width), this.MaximumSize.Width);
             
         }
 

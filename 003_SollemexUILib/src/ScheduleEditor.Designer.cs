@@ -124,6 +124,7 @@ namespace Sollemex.UILib
             this.tableLayoutPanelEditCtls.Controls.Add(this.expanderCtlDateRange, 0, 9);
             this.tableLayoutPanelEditCtls.Controls.Add(this.expanderCtlFavorites, 0, 11);
             this.tableLayoutPanelEditCtls.Controls.Add(this.panelExpandAll, 0, 0);
+            this.tableLayoutPanelEditCtls.Controls.Add(this.statusStrip1, 0, 13);
             this.tableLayoutPanelEditCtls.Location = new System.Drawing.Point(0, 20);
             this.tableLayoutPanelEditCtls.Name = "tableLayoutPanelEditCtls";
             this.tableLayoutPanelEditCtls.RowCount = 14;

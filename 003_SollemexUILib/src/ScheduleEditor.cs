@@ -928,6 +928,7 @@ namespace Sollemex.UILib
         private void btDatesOfMonthLastDay_Click(object sender, EventArgs e)
         {
             UIUtils.MessageWithSeverityClear(statusMsg);
+            DoMonthSetFlagsFromSelections();
             uint flags = schedObj.flagsDatesOfMonth;
             // Adds bit 31 to the existing selections without clearing the others.
             flags = SSUtils.BitFlagSet(flags, 31, true);

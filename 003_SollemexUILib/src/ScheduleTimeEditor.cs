@@ -66,11 +66,11 @@ namespace Sollemex.UILib
         {
             int buttonRowHeight = 20;
 
-            // Non-client height plus 32. For example, Height 200 with ClientSize.Height 168 gives
-            // 64, plus a table of 99 gives 163.
-            buttonRowHeight = this.Height - this.ClientSize.Height + 32; // MAGIC VALUE!
+            // The non-client height plus the room below the work area, where the button row is,
+            // so the dialog ends that far below the table.
+            buttonRowHeight = this.Height - panelWorkArea.Bottom;
 
-            int height = tableLayoutPanelEditCtls.Height + buttonRowHeight;
+            int height = tableLayoutPanelEditCtls.Bottom + buttonRowHeight;
             this.Height = height;
         }
 

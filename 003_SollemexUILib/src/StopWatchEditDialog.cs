@@ -11,8 +11,9 @@ namespace Sollemex.UILib
 	{
 		private StopWatchTimer stopWatchTimer;
 
+		// Whole seconds: the milliseconds box is hidden, so OK applies only the time the user sees.
 		public StopWatchEditDialog(StopWatchTimer aStopWatchTimer)
-			: base(new TimeSpanExt((int)aStopWatchTimer.TicksRemainingInMilliSecs))
+			: base(new TimeSpanExt((int)aStopWatchTimer.TicksRemainingInMilliSecs / 1000 * 1000))
 		{
 			stopWatchTimer = aStopWatchTimer;
 			Title = "Edit Timer";

@@ -261,11 +261,11 @@ namespace Sollemex.UILib
 
 		void btId_Click(object sender, System.EventArgs e)
 		{
-			// The range starts at 1, so -1 is never a valid Id and is taken as no change.
+			// Cancel or an invalid entry returns r.Low - 1, which is never a valid Id and is taken as no change.
 			Range r = new Range(1,Int32.MaxValue);
 		    int nv = UIUtils.EZOneIntDialog(tpObj.Id2, "Identifier", r);
 
-			if (nv != -1)
+			if (nv != r.Low - 1)
 			{
 				tpObj.Id2 = nv;
 				tbId.Text = tpObj.Id2.ToString();

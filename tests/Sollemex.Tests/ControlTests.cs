@@ -289,6 +289,7 @@ namespace Sollemex.Tests
                 Ui.Get<ToolStripButton>(control, "toolStripBtSubtract").PerformClick();
                 Ui.Get<ToolStripButton>(control, "toolStripBtSubtract").PerformClick();
                 Assert.Equal(95000, timer.TicksRemainingInMilliSecs);
+                timer.AdjustClockTime(95601);
 
                 Ui.OnNextDialog<StopWatchEditDialog>(dlg =>
                 {

@@ -33,6 +33,8 @@ namespace Sollemex.Tests
             Ui.OnNextDialog<IntPairDialog>(dlg =>
             {
                 Assert.Equal("Set Count", dlg.Text);
+                Assert.InRange(dlg.Width, 300, 500);
+                Assert.True(Ui.OKAndCancelShow(dlg));
                 Assert.Equal("5", Ui.Get<TextBox>(Ui.Get<TextBoxIntRangeControl>(dlg, "textBoxIntRangeControlValue1"), "textBox1").Text);
                 Type(dlg, 1, "42");
                 Ui.PressOK(dlg);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Sollemex.UILib;
 using Sollemex.Utils;
@@ -128,6 +129,37 @@ namespace Sollemex.Tests
         }
 
         [Fact]
+        public void ScheduleEditorAddsLastDayToThePickedDatesAndShowsItsStatus()
+        {
+            Schedule sched = new Schedule();
+            sched.RepeatType = Schedule.REPEAT_MonthlyByDate;
+            ScheduleEditor.ExpandSectionMonthlybyDateOptions = true;
+            ScheduleEditor.ExpandSectionDateRange = true;
+            Ui.OnNextDialog<ScheduleEditor>(dlg =>
+            {
+                ListBox dates = Ui.Get<ListBox>(dlg, "listBoxDatesOfMonth");
+                dates.SetSelected(0, true);
+                dates.SetSelected(14, true);
+                Ui.Get<Button>(dlg, "btDatesOfMonthLastDay").PerformClick();
+                Assert.Equal(new[] { 0, 14, 31 }, dates.SelectedIndices.Cast<int>());
+
+                Ui.Get<MonthCalendar>(dlg, "monthCalendarStart").SetDate(Monday);
+                Ui.Get<MonthCalendar>(dlg, "monthCalendarEnd").SetDate(Monday.AddDays(-1));
+                Assert.Equal("Error: Dates Invalid: Start must be less than or equal to End date.", Ui.Get<ToolStripStatusLabel>(dlg, "statusMsg").Text);
+                Assert.True(Ui.Shows(dlg, Ui.Get<StatusStrip>(dlg, "statusStrip1")));
+                Ui.Get<MonthCalendar>(dlg, "monthCalendarEnd").SetDate(Monday);
+                Ui.PressOK(dlg);
+            });
+            using (ScheduleEditor editor = new ScheduleEditor(sched, new List<TimePeriod> { new TimePeriod() }))
+            {
+                Assert.Equal(DialogResult.OK, editor.ShowDialog());
+                Assert.Equal(1u | 1u << 14 | 1u << 31, editor.ScheduleResult.flagsDatesOfMonth);
+            }
+            ScheduleEditor.ExpandSectionMonthlybyDateOptions = false;
+            ScheduleEditor.ExpandSectionDateRange = false;
+        }
+
+        [Fact]
         public void ExpanderTogglesItsSectionAndCallsBack()
         {
             ExpanderCtl expander = new ExpanderCtl();
@@ -160,6 +192,8 @@ namespace Sollemex.Tests
                 Assert.False(tpe.IsValid);
                 Ui.Get<Button>(tpe, "btSetStartToEnd").PerformClick();
                 Ui.Get<Button>(tpe, "btSet12AM").PerformClick();
+                Ui.OnNextDialog<IntPairDialog>(Ui.PressCancel);
+                Ui.Get<Button>(tpe, "btId").PerformClick();
                 Ui.PressOK(tpe);
             });
             using (TimePeriodEditor editor = new TimePeriodEditor(period))
@@ -170,11 +204,13 @@ namespace Sollemex.Tests
                 Assert.Equal(new DateTime(2026, 5, 1, 0, 0, 0), result.StartTime);
                 Assert.Equal(new DateTime(2026, 5, 1, 10, 0, 0), result.EndTime);
                 Assert.Equal(4, result.Id.Length);
+                Assert.Equal(period.Id2, result.Id2);
                 Assert.Equal("Class", period.Name);
             }
 
             Ui.OnNextDialog<ScheduleTimeEditor>(ste =>
             {
+                Assert.True(Ui.OKAndCancelShow(ste));
                 Ui.Get<Button>(ste, "bt12AMPM").PerformClick();
                 Ui.Get<Button>(ste, "bt12AMPM").PerformClick();
                 Assert.Equal("12:00:00 PM", Ui.Get<TextBox>(ste, "tbSchedText").Text);

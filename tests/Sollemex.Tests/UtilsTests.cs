@@ -51,6 +51,10 @@ namespace Sollemex.Tests
             Assert.Equal("Save, \t\tControl+D5", CommandKey.GetSummary(copy).ToString().Split('\n')[1].TrimEnd('\r'));
             CommandKey.CmdKeyToStringType = CommandKey.ToStringIsCommandNamePlusShortcut;
             Assert.Equal("Save, Control+D5", commands[1].ToString());
+            CommandKey.CmdKeyToStringType = CommandKey.ToStringIsName;
+            Assert.Equal("", commands[1].ToString());
+            commands[1].Name = "Save As";
+            Assert.Equal("Save As", commands[1].ToString());
             CommandKey.CmdKeyToStringType = CommandKey.ToStringIsCommandName;
         }
 

@@ -23,7 +23,7 @@ namespace Sollemex.Utils
                 string retStr = name;
                 // An empty name falls back to ToString; under ToStringIsName mode, ToString calls
                 // back into Name, which returns the empty name and stops the recursion there.
-                if (name == "")
+                if (name == "" && cmdKeyToStringType != ToStringIsName)
                 {
                     retStr = this.ToString();
                 }
