@@ -171,7 +171,7 @@ namespace Sollemex.TempoLib
             pieceValues = currGameType.pieceValues;
             pieceValuesAreStructured = currGameType.PieceValuesAreStructured;
             // Boggle and Scrabble scores are shown by their text rather than by piece name.
-            if (GameCtls.currGameType.GameTypeStyle == GameType.Boggle | GameCtls.currGameType.GameTypeStyle == GameType.Scrabble)
+            if (currGameType.GameTypeStyle == GameType.Boggle | currGameType.GameTypeStyle == GameType.Scrabble)
                 scoreIsString = true;
             else
                 scoreIsString = false;

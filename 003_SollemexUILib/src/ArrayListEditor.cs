@@ -423,8 +423,12 @@ namespace Sollemex.UILib
                 if (this.listBox1.Items.Count < maxSizeOfList)
                 {
                     newItem = GetNewListItem();
-                    this.listBox1.Items.Add(newItem);
-                    this.listBox1.SelectedIndex = this.listBox1.Items.Count - 1;
+                    // A null item, such as a cancelled callback dialog, is not added.
+                    if (newItem != null)
+                    {
+                        this.listBox1.Items.Add(newItem);
+                        this.listBox1.SelectedIndex = this.listBox1.Items.Count - 1;
+                    }
                     lbStatus.Text = "";
                 }
                 else
@@ -438,7 +442,10 @@ namespace Sollemex.UILib
         private void btInsert_Click(object sender, EventArgs e)
         {
             object newItem = GetNewListItem();
-            InsertListItem(newItem);
+            if (newItem != null)
+            {
+                InsertListItem(newItem);
+            }
         }
 
         /// <summary>
@@ -750,8 +757,8 @@ namespace Sollemex.UILib
                 result = newObjectCallbackHandler();
             }
 
-            // Unique naming is applied only to non-null results and only in Id2 mode. A callback
-            // that returns null still gets its result inserted by the Add and Insert handlers.
+            // Unique naming is applied only to non-null results and only in Id2 mode. The Add and
+            // Insert handlers leave a null result out of the list.
             if (isId2List && result != null)
             {
                 UniqueNameId2Get(result);
@@ -983,8 +990,8 @@ namespace Sollemex.UILib
 
             int currIdx = listBox1.SelectedIndex;
 
-            // A successful duplicate leaves strResult empty, so the status label is cleared after
-            // InsertListItem.
+            // A successful duplicate leaves strResult empty, and the status label then keeps what
+            // InsertListItem set, such as its maximum-reached message.
             if (currIdx == -1)
             {
                 strResult = "Nothing is selected.";
@@ -1005,8 +1012,8 @@ namespace Sollemex.UILib
             else
             {
                 strResult = "Object could not be Duplicated.";
+                lbStatus.Text = strResult;
             }
-            lbStatus.Text = strResult;
         }
 
     }

@@ -144,7 +144,7 @@ namespace Sollemex.UILib
 
         /// <summary>
         /// Assigns an id lazily when the stored value is zero, for example after an explicit set to
-        /// 0. Note that this getter also sets visible to true as a side effect.
+        /// 0.
         /// </summary>
         public int Id2
         {
@@ -153,7 +153,6 @@ namespace Sollemex.UILib
                 if (id2 == 0)
                 {
                     id2 = SSUtils.GetStandardIdInt();
-                    visible = true;
                 }
                 return id2;
             }
@@ -600,7 +599,7 @@ namespace Sollemex.UILib
                 {
                     pictureBox.Image = bitmap;
                     pictureBox.SizeMode = ctlAttrs.ImageSizeMode;
-                    retVal = false;
+                    retVal = true;
                     // A fixed size is applied only when the size mode is not AutoSize and both
                     // dimensions are non-zero. If either dimension is zero, the mode falls back to
                     // AutoSize so the control does not collapse.

@@ -30,9 +30,8 @@ namespace Sollemex.UILib
             set
             {
                 numberOfValues = value;
-                // VisibilitySet only hides fields and resizes the form, so any change in the count
-                // also changes the width. Fields 3 and 4 are made visible only by the four-value
-                // constructor.
+                // VisibilitySet shows the fields the count needs, hides the rest and resizes the
+                // form, so any change in the count also changes the width.
                 VisibilitySet();
             }
         }
@@ -487,10 +486,16 @@ namespace Sollemex.UILib
             value3 = value3In;
             value4 = value4In;
 
-            // The form keeps whatever visibility the designer gave these fields, so they are shown
-            // here on purpose.
+            // VisibilitySet has shown these fields already; showing them again changes nothing.
             Value4Visible(true);
             Value3Visible(true);
+
+            // Pushes the values into the text boxes, or the closing handler would copy the
+            // designer's zeros back over them.
+            UIResetValue1();
+            UIResetValue2();
+            UIResetValue3();
+            UIResetValue4();
 
             LocationInit();
         }   
@@ -557,11 +562,14 @@ namespace Sollemex.UILib
         /// </summary>
         public void VisibilitySet()
         {
-            // Any count other than 1 to 3 (4, 0, 5) falls through the switch with every field
-            // visible and the full ratio.
+            // Every field is shown first, so a count other than 1 to 3 (4, 0, 5) falls through the
+            // switch with every field visible and the full ratio.
             float sizeRatio = 1;
             // Adds room for the buttons beside the scaled panel width.
             int buttonWidth = 60;
+            Value4Visible(true);
+            Value3Visible(true);
+            Value2Visible(true);
 
             switch (numberOfValues)
             {
@@ -808,7 +816,10 @@ namespace Sollemex.UILib
         public void PointSet(System.Drawing.Point aPoint)
         {
             // Point uses the same two-field layout as Size, with X in field 1 and Y in field 2.
+            // Coordinates may be negative, so both fields take the full int range.
             NumberOfValues = 2;
+            Value1Range = fullIntRange;
+            Value2Range = fullIntRange;
             string xValStr = "X"; ;
             string yValStr = "Y";
 
@@ -854,8 +865,10 @@ namespace Sollemex.UILib
         public void RectangleSet(System.Drawing.Rectangle aRectangle)
         {
             // Four fields: X, Y, Width, Height in that order, which RectangleGet reads back in the
-            // same order.
+            // same order. X and Y may be negative, as in PointSet.
             NumberOfValues = 4;
+            Value1Range = fullIntRange;
+            Value2Range = fullIntRange;
             string xValStr = "X"; ;
             string yValStr = "Y";
             string widthStr = "Width";

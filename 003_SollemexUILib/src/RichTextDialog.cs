@@ -130,9 +130,13 @@ namespace Sollemex.UILib
 			fdp.ForceDialog = true;
 			DialogResult dr = UIUtils.GetSaveToFileName(fdp);
 			
-			// Nothing is written unless the save dialog returns OK.
+			// Nothing is written unless the save dialog returns OK. A name ending in .rtf keeps the
+			// formatting; the file is replaced, not appended to.
 			if (dr == DialogResult.OK)
-				SSUtils.WriteStringToFile(fdp.FileName, this.richTextBox1.Text);
+				if (fdp.FileName.ToLower().EndsWith(".rtf"))
+					this.richTextBox1.SaveFile(fdp.FileName, RichTextBoxStreamType.RichText);
+				else
+					SSUtils.WriteStringToFile(fdp.FileName, this.richTextBox1.Text, false);
 		}
 
 		private void RichTextDialog_Activated(object sender, System.EventArgs e)

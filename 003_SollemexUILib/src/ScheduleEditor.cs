@@ -196,6 +196,7 @@ namespace Sollemex.UILib
         void ResetEditor()
         {
             int count, ndx;
+            string tpWarning = "";
 
             if (timePeriods != null)
             {
@@ -208,16 +209,18 @@ namespace Sollemex.UILib
                 comboBoxTimePeriods.Items.AddRange(timePeriodsObjArr);
                 ndx = TimePeriod.FindTimePeriodById(schedObj.TimePeriodId2, timePeriods);
                 // An unknown id selects the first period. Setting SelectedIndex then raises the
-                // combo's handler, which overwrites schedObj.TimePeriodId2 with that period's id.
+                // combo's handler, which overwrites schedObj.TimePeriodId2 with that period's id
+                // and clears the status, so the warning is shown at the end.
                 if (ndx == -1)
                 {
                     ndx = 0;
-                    statusMsg.Text = "Warning: Time Period Id=" + schedObj.TimePeriodId + ", Not Found. Reset to first TP.";
+                    tpWarning = "Time Period Id=" + schedObj.TimePeriodId2 + ", Not Found. Reset to first TP.";
                 }
                 comboBoxTimePeriods.SelectedIndex = ndx;
             }
 
             cbExcludeWeekendDates.Checked = schedObj.ExcludeWeekendDates;
+            cbUseTimePeriod.Checked = schedObj.UsesTimePeriod;
             cbApplyDateRange.Checked = schedObj.ApplyDateRange;
             SetUIDateRange();
             // The end date is corrected before the calendars are set, so the end calendar never
@@ -313,6 +316,11 @@ namespace Sollemex.UILib
             doWeekSelectionsChanged = false;
             doMonthSelectionsChanged = false;
             doMonthlyOccurrenceSelectionsChanged = false;
+
+            if (tpWarning != "")
+            {
+                UIUtils.MessageWithSeveritySet(statusMsg, tpWarning, Severity.Warning);
+            }
         }
 
         /// <summary>
@@ -1006,9 +1014,9 @@ namespace Sollemex.UILib
             this.expanderCtlWeeklyOptions.IsExpanded = expandAll;
             this.expanderCtlMonthlybyDateOptions.IsExpanded = expandAll;
 
-            // The reset re-runs UIUpdate, which re-hides and collapses the sections that do not
-            // apply to the current repeat type even after Expand All.
-            ResetEditor();
+            // UIUpdate re-hides and collapses the sections that do not apply to the current repeat
+            // type even after Expand All. Pending list and frequency edits are kept.
+            UIUpdate();
         }
 
         private void btCollapseAll_Click(object sender, EventArgs e)

@@ -361,9 +361,10 @@ namespace Sollemex.UILib
 			this.tableLayoutPanelEditCtls.Controls.Add(this.panelStartTime, 0, 1);
 			this.tableLayoutPanelEditCtls.Controls.Add(this.panelEndTime, 0, 2);
 			this.tableLayoutPanelEditCtls.Controls.Add(this.panelNameId, 0, 0);
+			this.tableLayoutPanelEditCtls.Controls.Add(this.statusStrip1, 0, 3);
 			this.tableLayoutPanelEditCtls.Location = new System.Drawing.Point(0, 20);
 			this.tableLayoutPanelEditCtls.Name = "tableLayoutPanelEditCtls";
-			this.tableLayoutPanelEditCtls.RowCount = 3;
+			this.tableLayoutPanelEditCtls.RowCount = 4;
 			this.tableLayoutPanelEditCtls.RowStyles.Add(new System.Windows.Forms.RowStyle());
 			this.tableLayoutPanelEditCtls.RowStyles.Add(new System.Windows.Forms.RowStyle());
 			this.tableLayoutPanelEditCtls.RowStyles.Add(new System.Windows.Forms.RowStyle());

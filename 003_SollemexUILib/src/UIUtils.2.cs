@@ -163,6 +163,7 @@ namespace Sollemex.UILib {
 			// checked, so the Edit callback fires after OK and after Cancel alike.
 			StopWatchEditDialog aStopWatchEditDialog = new StopWatchEditDialog(internalStopWatch);
 			DialogResult aDlgResult = aStopWatchEditDialog.ShowDialog();
+			aStopWatchEditDialog.Dispose();
 			if (buttonPushedCallback != null) {
 				buttonPushedCallback(this, StopWatchButton.Edit);
 			}

@@ -3,6 +3,7 @@ namespace Sollemex.UILib
     using System.Collections;
     using System.Collections.Generic;
     using System;
+    using System.Linq;
     using System.Data.SqlClient;
     using System.Data.OleDb;
     using System.Drawing;
@@ -534,6 +535,7 @@ namespace Sollemex.UILib
             if (bm != null)
             {
                 aSize = bm.Size;
+                bm.Dispose();
             }
             return aSize;
         }
@@ -740,6 +742,7 @@ namespace Sollemex.UILib
                     idx2++;
                 }
             }
+            listBoxInputDlg.Dispose();
 
             return aIntLst;
         }
@@ -1016,6 +1019,11 @@ namespace Sollemex.UILib
         public static bool SaveFile(FileDialogParms dlgParms, object docObject)
         {
             bool gotSaved = false;
+            // Null parameters are replaced here, so the chosen name is kept for the save below.
+            if (dlgParms == null)
+            {
+                dlgParms = new FileDialogParms();
+            }
             // Saving happens only after a name is confirmed. On cancel, nothing is written and the
             // result is false.
             DialogResult result = UIUtils.GetSaveToFileName(dlgParms);
@@ -1164,9 +1172,9 @@ namespace Sollemex.UILib
 
         public static void SetMenuStripItemsAccessibleNames(MenuStrip aMenuStrip)
         {
-            // Every top-level item is cast to ToolStripMenuItem. A menu strip that holds any other
-            // item type throws InvalidCastException here.
-            foreach (ToolStripMenuItem ts in aMenuStrip.Items)
+            // Only the top-level menu items are walked; text boxes, combo boxes and separators are
+            // skipped.
+            foreach (ToolStripMenuItem ts in aMenuStrip.Items.OfType<ToolStripMenuItem>())
             {
                 SetMenuItemsAccessibleNames(ts);
             }
@@ -1361,9 +1369,8 @@ namespace Sollemex.UILib
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
             string txt;
             
-            // Same cast rule as the accessible-name setter: every top-level item must be a
-            // ToolStripMenuItem.
-            foreach (ToolStripMenuItem ts in aMenuStrip.Items)
+            // Same rule as the accessible-name setter: only top-level menu items are listed.
+            foreach (ToolStripMenuItem ts in aMenuStrip.Items.OfType<ToolStripMenuItem>())
             {
                 // Each top-level menu gets a header block: a rule, the menu text without '&' plus
                 // " Menu", then another rule.
@@ -1611,6 +1618,7 @@ namespace Sollemex.UILib
                 selItem = cboBoxPickerDlg.SelectedIndex;
                 cboBoxPickerDlg.Close();
             }
+            cboBoxPickerDlg.Dispose();
 
             return selItem;
 
@@ -1705,8 +1713,12 @@ namespace Sollemex.UILib
             float hrzDrawStrPos = (float)sx;
             float vrtDrawStrPos = (float)sy;
 
-            gph.DrawString(prettyStr, new Font("Comic Sans MS",
-                24), UIUtils.foregndColors[foregndIdx], new PointF(hrzDrawStrPos, vrtDrawStrPos));
+            Font codeFont = new Font("Comic Sans MS", 24);
+            gph.DrawString(prettyStr, codeFont, UIUtils.foregndColors[foregndIdx], new PointF(hrzDrawStrPos, vrtDrawStrPos));
+            codeFont.Dispose();
+            aPen.Dispose();
+            aLinGrad.Dispose();
+            gph.Dispose();
 
             return bitMap;
         }

@@ -187,7 +187,7 @@ namespace Sollemex.Tests
             PictureBox picture = new PictureBox();
             attrs.Image = image;
             attrs.ImageSizeMode = PictureBoxSizeMode.StretchImage;
-            DispAttrs.ControlPictureBoxImageSet(picture, DispAttrs.AttrId.Image, attrs);
+            Assert.True(DispAttrs.ControlPictureBoxImageSet(picture, DispAttrs.AttrId.Image, attrs));
             Assert.Equal(new Size(90, 30), picture.Size);
             Assert.Equal(DispAttrs.CTLTYPE_PICTUREBOX, DispAttrs.ControlTypeGet(picture));
 

@@ -118,6 +118,9 @@ namespace Sollemex.Tests
                 editor.Show();
                 Click(editor, "btAdd");
                 Click(editor, "btDuplicate");
+                editor.NewObjectCallbackHandler = () => null;
+                Click(editor, "btAdd");
+                Click(editor, "btInsert");
                 Ui.Get<TextBox>(editor, "tbInputBox").Text = "Blue";
                 Click(editor, "btReplace");
                 var result = editor.GetNameId2FromResultArrayList();

@@ -54,6 +54,8 @@ namespace Sollemex.Tests
             TypeAndPressOK("3", "4");
             Assert.Equal(new Point(3, 4), UIUtils.EZPointDialog(new Point(1, 1)));
             TypeAndPressOK("3", "-4");
+            Assert.Equal(new Point(3, -4), UIUtils.EZPointDialog(new Point(1, 1)));
+            TypeAndPressOK("3", "x");
             Assert.Equal(new Point(1, 1), UIUtils.EZPointDialog(new Point(1, 1)));
 
             TypeAndPressOK("640", "480");
@@ -74,6 +76,24 @@ namespace Sollemex.Tests
                 Ui.PressOK(dlg);
             });
             Assert.Equal(new Padding(1, 2, 3, 9), UIUtils.EZPaddingDialog("Margin", new Padding(1, 2, 3, 4)));
+
+            using (IntPairDialog dlg = new IntPairDialog(1, 2, 3, 4))
+            {
+                Ui.OnNextDialog<IntPairDialog>(Ui.PressOK);
+                dlg.ShowDialog();
+                Assert.Equal(new Rectangle(1, 2, 3, 4), dlg.RectangleGet());
+            }
+            using (IntPairDialog dlg = new IntPairDialog(0, 0))
+            {
+                dlg.PaddingSet(new Padding(1, 2, 3, 4));
+                Ui.OnNextDialog<IntPairDialog>(d =>
+                {
+                    Assert.True(Ui.Shows(d, Ui.Get<TextBox>(Ui.Get<TextBoxIntRangeControl>(d, "textBoxIntRangeControlValue4"), "textBox1")));
+                    Ui.PressOK(d);
+                });
+                dlg.ShowDialog();
+                Assert.Equal(new Padding(1, 2, 3, 4), dlg.PaddingGet());
+            }
 
             Ui.OnNextDialog<IntPairDialog>(dlg =>
             {

@@ -110,10 +110,15 @@ namespace Sollemex.Tests
                 dlg.RichTextBoxText = "edited text";
                 Ui.AnswerFileDialog(file);
                 Ui.Get<Button>(dlg, "okCanelDlgButton3").PerformClick();
+                Ui.AnswerFileDialog(Path.ChangeExtension(file, ".rtf"));
+                Ui.Get<Button>(dlg, "okCanelDlgButton3").PerformClick();
                 Ui.PressOK(dlg);
             });
             UIUtils.EZTextEditor("some text", "Game notes", true);
             Assert.Equal("edited text", File.ReadAllText(file).Trim());
+            string rtf = File.ReadAllText(Path.ChangeExtension(file, ".rtf"));
+            Assert.StartsWith("{\\rtf", rtf);
+            Assert.Contains("edited text", rtf);
 
             Ui.OnNextDialog<RichTextDialog>(dlg =>
             {

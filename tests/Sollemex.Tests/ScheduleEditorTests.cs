@@ -40,6 +40,8 @@ namespace Sollemex.Tests
                 Ui.Get<CheckBox>(dlg, "cbUseRepeatFrequency").Checked = true;
                 Type(dlg, "textBoxIntRangeControlRepeatFrequency", "2");
                 Assert.Equal("weeks", Ui.Get<Label>(dlg, "lbRepeatUnits").Text);
+                Ui.Get<Button>(dlg, "btExpandAll").PerformClick();
+                Assert.Equal(2, days.SelectedIndices.Count);
 
                 Ui.Get<CheckBox>(dlg, "cbApplyDateRange").Checked = true;
                 Ui.Get<MonthCalendar>(dlg, "monthCalendarStart").SetDate(Monday);
@@ -113,6 +115,12 @@ namespace Sollemex.Tests
                 Ui.Get<ListBox>(dlg, "listBoxMonthlyOccurrence").SetSelected(0, true);
                 Ui.Get<ExpanderCtl>(dlg, "expanderCtlDateRange").IsExpanded = true;
                 Assert.True(Ui.Get<Panel>(dlg, "panelEditDateRange").Visible);
+                Ui.Get<Button>(dlg, "btSaveAsFavs").PerformClick();
+                Ui.Get<Button>(dlg, "btResetToDefaults").PerformClick();
+                Assert.False(Ui.Get<CheckBox>(dlg, "cbUseTimePeriod").Checked);
+                Ui.Get<Button>(dlg, "btSetFromFavs").PerformClick();
+                Assert.True(Ui.Get<CheckBox>(dlg, "cbUseTimePeriod").Checked);
+                Assert.True(periods.Enabled);
                 Ui.PressOK(dlg);
             });
             using (ScheduleEditor editor = new ScheduleEditor(sched, new List<TimePeriod> { first, evening }))
@@ -207,6 +215,16 @@ namespace Sollemex.Tests
                 Assert.Equal(period.Id2, result.Id2);
                 Assert.Equal("Class", period.Name);
             }
+
+            Ui.OnNextDialog<TimePeriodEditor>(tpe =>
+            {
+                Assert.Equal("Warning: Start time later than End time. End was reset.", Ui.Get<ToolStripStatusLabel>(tpe, "statusMsg").Text);
+                Assert.True(Ui.Shows(tpe, Ui.Get<StatusStrip>(tpe, "statusStrip1")));
+                Assert.True(Ui.OKAndCancelShow(tpe));
+                Ui.PressCancel(tpe);
+            });
+            using (TimePeriodEditor editor = new TimePeriodEditor(new TimePeriod(period.EndTime, period.StartTime) { Name = "" }))
+                editor.ShowDialog();
 
             Ui.OnNextDialog<ScheduleTimeEditor>(ste =>
             {

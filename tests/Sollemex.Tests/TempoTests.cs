@@ -58,11 +58,11 @@ namespace Sollemex.Tests
             Assert.Equal("Word", boggle.CaptureVerb);
             Assert.True(new GameTypeInfo((GameType)9).Id >= 0);
 
-            GameCtls.currGameType = scrabble;
+            GameCtls.currGameType = chess;
             ScoreInfo.InitScoreInfo(scrabble);
             Assert.True(ScoreInfo.ScoreIsString);
             Assert.False(ScoreInfo.PieceValuesAreStructured);
-            GameCtls.currGameType = chess;
+            GameCtls.currGameType = scrabble;
             ScoreInfo.InitScoreInfo(chess);
             Assert.False(ScoreInfo.ScoreIsString);
             Assert.Equal(chess.pieceValues, ScoreInfo.pieceValues);

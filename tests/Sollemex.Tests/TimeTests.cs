@@ -19,6 +19,17 @@ namespace Sollemex.Tests
             Assert.Equal("00:01:23", span.ToString());
             span.Milliseconds = 5;
             Assert.Equal(83005, span.TotalTicksInMilliseconds);
+            span.Negate();
+            span.Seconds = 24;
+            Assert.Equal(-84005, span.TotalTicks);
+            span.SetTime(30L * 86400000 + 61000);
+            Assert.Equal(30, span.Days);
+            Assert.Equal(1, span.Seconds);
+            span.Days = 40;
+            Assert.Equal(40L * 86400000 + 61000, span.TotalTicks);
+            span.ResetToNow();
+            Assert.Equal(span.TotalTicks, span.Hours * 3600000L + span.Minutes * 60000 + span.Seconds * 1000 + span.Milliseconds);
+            Assert.Equal(0, span.Days);
 
             TimeSpanExt ext = new TimeSpanExt(3723004);
             Assert.Equal("01:02:03", ext.ToString());
@@ -26,6 +37,10 @@ namespace Sollemex.Tests
             Assert.Equal("01:02:03.004", ext.ToString());
             ext.TimeSpanObj = new TimeSpan(0, 0, 5);
             Assert.Equal(5000, ext.TimeSpanObj.TotalMilliseconds);
+            ext.TimeSpanObj = TimeSpan.FromSeconds(-65);
+            Assert.Equal("-01:05", ext.ToString());
+            Assert.True(TimeSpanExt.IsTimeOfDayPassed(0));
+            Assert.False(TimeSpanExt.IsTimeOfDayPassed(TimeSpan.TicksPerDay));
 
             Assert.Equal("00:01:23", SSUtils.GetFormattedTime(83000, 0, 3));
             Assert.Equal("01:23", SSUtils.TimeTextGet(83000, false));

@@ -170,8 +170,10 @@ namespace Sollemex.Tests
             Assert.Null(SSUtils.DeserializeFromFile(Path.Combine(dir, "none.dat")));
 
             string xmlFile = Path.Combine(dir, "rec.xml");
-            SSUtils.SerializeToXMLFile(rec, typeof(Record), xmlFile);
+            Assert.True(SSUtils.SerializeToXMLFile(rec, typeof(Record), xmlFile));
             Assert.Equal(7, ((Record)SSUtils.DeSerializeFromXMLFile(typeof(Record), xmlFile, false)).Value);
+            Ui.AnswerMessageBox(DialogResult.OK);
+            Assert.False(SSUtils.SerializeToXMLFile(new Dictionary<string, int>(), typeof(Dictionary<string, int>), Path.Combine(dir, "map.xml")));
 
             string textFile = Path.Combine(dir, "text.txt");
             Assert.True(SSUtils.WriteStringToFile(textFile, "one", false));

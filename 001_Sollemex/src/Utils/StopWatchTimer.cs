@@ -92,9 +92,8 @@ namespace Sollemex.Utils
     /// <param name="numberTicks">The number ticks.</param>
     public StopWatchTimer(long numberTicks)
     {
-        // The start value is in 100 ns ticks, but the millisecond total is left at zero until a
-        // later accumulate or set.
-        totalExpiredSystemClockTicks = numberTicks;
+        // The start value is in 100 ns ticks; the millisecond total is set from it too.
+        SetTotalTicksFromSystemClockTicks(numberTicks);
 
       //set up timer
         timer1 = new Timer();
@@ -463,9 +462,9 @@ namespace Sollemex.Utils
 
 
       // TimeSpan text has the form [d.]hh:mm:ss[.fffffff]. Split on '.' with a day part puts the
-      // days in part zero, so parsing assumes a span under one day.
+      // days in part zero and the time in part one, so the two are joined as d:hh:mm:ss.
       string[] parts = timeStr.Split('.');
-      string[] subParts = parts[0].Split(':');
+      string[] subParts = (timeSpan1.Days > 0 ? parts[0] + ":" + parts[1] : parts[0]).Split(':');
       bool alignDigits = false;
       int startingPrintLevel = -1;
       int countParts = subParts.Length;

@@ -212,9 +212,8 @@ namespace Sollemex.Utils
       bool hasPassed = false;
       System.DateTime currentTime = System.DateTime.Now;
 
-      // This is true when the given tick count is at or after now, and it compares full date
-      // ticks, not time-of-day ticks.
-      if (timeOfDayInTicks >= currentTime.Ticks)
+      // True once the current time of day has reached the given time of day, both in ticks.
+      if (currentTime.TimeOfDay.Ticks >= timeOfDayInTicks)
       {
         hasPassed = true;
       }
@@ -274,13 +273,13 @@ namespace Sollemex.Utils
 
       bool iHigherLevel = false;
 
-      // TimeSpan components carry the sign of the span, so for a negative span these are zero or
-      // negative, and only the zero-or-greater tests apply.
-      int days = timeSpanObj.Days;
-      int hours = timeSpanObj.Hours;
-      int minutes = timeSpanObj.Minutes;
-      int seconds = timeSpanObj.Seconds;
-      int milliseconds = timeSpanObj.Milliseconds;
+      // The components are taken from the span's magnitude; a negative span gets its one leading
+      // minus sign below.
+      int days = timeSpanObj.Duration().Days;
+      int hours = timeSpanObj.Duration().Hours;
+      int minutes = timeSpanObj.Duration().Minutes;
+      int seconds = timeSpanObj.Duration().Seconds;
+      int milliseconds = timeSpanObj.Duration().Milliseconds;
 
       if ((days > 0) | showDaysAlways)
       {
@@ -327,8 +326,7 @@ namespace Sollemex.Utils
       {
         theTimeStr = "0";
       }
-      // The sign comes from the tick count, since each component is negative and is not printed as
-      // such.
+      // The sign comes from the tick count, since each component holds the magnitude.
       if (timeSpanObj.Ticks < 0)
       {
         theTimeStr = "-" + theTimeStr;

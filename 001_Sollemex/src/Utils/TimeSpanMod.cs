@@ -263,9 +263,8 @@ namespace Sollemex.Utils
     {
       
       System.DateTime currentTime = System.DateTime.Now;
-      // Only the time of day is kept, in milliseconds, and the unit fields are not split out, so
-      // they keep their old values until SetTime is called.
-      totalTicks = currentTime.TimeOfDay.Ticks / TimeSpanMod.OneMilliSecInSystemTicks;
+      // Only the time of day is kept, in milliseconds, and SetTime splits it into the unit fields.
+      SetTime(currentTime.TimeOfDay.Ticks / TimeSpanMod.OneMilliSecInSystemTicks);
       
     }
     /// <include file='TimeSpanExt_doc.xml' path='TimeSpan/Add'/>
@@ -290,15 +289,15 @@ namespace Sollemex.Utils
     public void SetTimeSpanFromInternalFields()
     {
       long iTime = 0;
-      // The sum is done in int before it is widened to long, so spans of about 24.8 days or more
-      // overflow.
-      iTime = days * ticksMultiplierDays +
-          hours * ticksMultiplierHours +
-          minutes * ticksMultiplierMinutes +
-          seconds * ticksMultiplierSeconds +
+      // The sum is done in long, so spans of 25 days or more do not overflow. The unit fields
+      // hold the magnitude, so the negative flag gives the sign back.
+      iTime = (long)days * ticksMultiplierDays +
+          (long)hours * ticksMultiplierHours +
+          (long)minutes * ticksMultiplierMinutes +
+          (long)seconds * ticksMultiplierSeconds +
           milliseconds;
 
-      this.SetTime(iTime);
+      this.SetTime(negative ? -iTime : iTime);
 
     }
 
@@ -318,10 +317,10 @@ namespace Sollemex.Utils
         negative = false;
       }
 
-      // The cast to int binds before the division, so the magnitude must fit in int. Example:
-      // 90,061,001 ms gives 1 day, 1 h, 1 min, 1 s, 1 ms.
-      days = (int)numMilliseconds / ticksMultiplierDays;
-      numMilliseconds = numMilliseconds - days * ticksMultiplierDays;
+      // The division is done in long before the cast. Example: 90,061,001 ms gives 1 day, 1 h,
+      // 1 min, 1 s, 1 ms.
+      days = (int)(numMilliseconds / ticksMultiplierDays);
+      numMilliseconds = numMilliseconds - (long)days * ticksMultiplierDays;
 
       hours = (int)numMilliseconds / ticksMultiplierHours;
       numMilliseconds = numMilliseconds - hours * ticksMultiplierHours;

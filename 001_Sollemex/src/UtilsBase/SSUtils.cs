@@ -2242,7 +2242,7 @@ namespace Sollemex.UtilsBase
         //---------------------------------------------------------------------------
         public static bool DirectoryExistsOrCreate(string dirname)
         {
-            bool rc = false;
+            bool rc = true;
             if (!Directory.Exists(dirname))
             {
                 try
@@ -2617,8 +2617,9 @@ namespace Sollemex.UtilsBase
 
 
         //-----------------------------------------------------------------------------------------------
-        public static void SerializeToXMLFile(Object theObject, System.Type aType, string filename)
+        public static bool SerializeToXMLFile(Object theObject, System.Type aType, string filename)
         {
+            bool retVal = true;
             FileInfo fi = new FileInfo(filename);
             string folderName = fi.DirectoryName;
 
@@ -2640,7 +2641,8 @@ namespace Sollemex.UtilsBase
 
             catch (System.Exception e)
             {
-                string eMsg = e.Message;
+                retVal = false;
+                WriteMessageToAppLog(e);
             }
             finally
             {
@@ -2650,7 +2652,7 @@ namespace Sollemex.UtilsBase
                 }
             }
 
-            return;
+            return retVal;
         }
 
 
@@ -2734,7 +2736,7 @@ namespace Sollemex.UtilsBase
                 BinaryFormatter binFormatter = new BinaryFormatter();
                 binFormatter.Serialize(m, objToSerialize);
 
-                fileStream = new FileStream(filename, FileMode.OpenOrCreate);
+                fileStream = new FileStream(filename, FileMode.Create);
                 m.WriteTo(fileStream);
                 retVal = true;
             }
@@ -2957,9 +2959,10 @@ namespace Sollemex.UtilsBase
         //---------------------------------------------------------------------------
         public static void SaveAsImageFile(string fName, System.Drawing.Bitmap bmp, System.Drawing.Imaging.ImageFormat imageformat)
         {
-            FileStream fStream = File.Open(fName, FileMode.Create);
-            bmp.Save(fStream, imageformat);
-            fStream.Close();
+            using (FileStream fStream = File.Open(fName, FileMode.Create))
+            {
+                bmp.Save(fStream, imageformat);
+            }
         }
 
 
@@ -3707,6 +3710,12 @@ namespace Sollemex.UtilsBase
                 else if (wex.NativeErrorCode == ERROR_ACCESS_DENIED)
                 {
                     errMsg = wex.Message + ". You do not have permissions to this file. error=" + wex.NativeErrorCode;
+                    WriteMessageToAppLog(errMsg);
+                    errValue = wex.NativeErrorCode;
+                }
+                else
+                {
+                    errMsg = wex.Message + ". error=" + wex.NativeErrorCode;
                     WriteMessageToAppLog(errMsg);
                     errValue = wex.NativeErrorCode;
                 }
