@@ -486,10 +486,6 @@ namespace Sollemex.UILib
             value3 = value3In;
             value4 = value4In;
 
-            // VisibilitySet has shown these fields already; showing them again changes nothing.
-            Value4Visible(true);
-            Value3Visible(true);
-
             // Pushes the values into the text boxes, or the closing handler would copy the
             // designer's zeros back over them.
             UIResetValue1();

@@ -182,10 +182,9 @@ namespace Sollemex.UILib
             // selectedTP. SetUITimeRange needs selectedTP once UsesTimePeriod is on.
             ResetEditor();
 
-            cbUseTimePeriod.Checked = schedObj.UsesTimePeriod;
-            // This is called explicitly because assigning Checked raises CheckedChanged only when
-            // the value actually changes. Without it the enabled state of the panels could stay
-            // wrong.
+            // ResetEditor sets cbUseTimePeriod from the schedule. This is called explicitly because
+            // assigning Checked raises CheckedChanged only when the value actually changes.
+            // Without it the enabled state of the panels could stay wrong.
             UseTimePeriod_CheckedChanged();
         }
 

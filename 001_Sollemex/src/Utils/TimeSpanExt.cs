@@ -275,11 +275,12 @@ namespace Sollemex.Utils
 
       // The components are taken from the span's magnitude; a negative span gets its one leading
       // minus sign below.
-      int days = timeSpanObj.Duration().Days;
-      int hours = timeSpanObj.Duration().Hours;
-      int minutes = timeSpanObj.Duration().Minutes;
-      int seconds = timeSpanObj.Duration().Seconds;
-      int milliseconds = timeSpanObj.Duration().Milliseconds;
+      TimeSpan magnitude = timeSpanObj.Duration();
+      int days = magnitude.Days;
+      int hours = magnitude.Hours;
+      int minutes = magnitude.Minutes;
+      int seconds = magnitude.Seconds;
+      int milliseconds = magnitude.Milliseconds;
 
       if ((days > 0) | showDaysAlways)
       {
