@@ -1,6 +1,5 @@
 using System;
 using Sollemex.UtilsBase;
-using DalvoVel = Sollemex.UtilsBase.SSUtils;
 using System.Collections.Generic;
 
 namespace Sollemex.Utils
@@ -17,9 +16,9 @@ public class SchedulePlan:IIdentify
     // constructor
     public SchedulePlan()
     {
-      // A new plan gets its id and name from DalvoVel, with the name prefixed by "SchedulePlan-".
-      this.id2 = DalvoVel.GetStandardIdInt();
-      this.name = "SchedulePlan-" + DalvoVel.GetStandardStringIdShort();
+      // A new plan gets its id and name from SSUtils, with the name prefixed by "SchedulePlan-".
+      this.id2 = SSUtils.GetStandardIdInt();
+      this.name = "SchedulePlan-" + SSUtils.GetStandardStringIdShort();
 
     }
     /// <summary>
@@ -66,7 +65,7 @@ public class SchedulePlan:IIdentify
     {
       SchedulePlan newObj = (SchedulePlan)this.MemberwiseClone();
       // A clone gets a new id but keeps the original name.
-      newObj.Id2 = DalvoVel.GetStandardIdInt();
+      newObj.Id2 = SSUtils.GetStandardIdInt();
       List<SchedulePlanItem> newItems = new List<SchedulePlanItem>();
 
       SchedulePlanItem item;

@@ -1,6 +1,5 @@
 using System;
 using Sollemex.UtilsBase;
-using DalvoVel = Sollemex.UtilsBase.SSUtils;
 
 namespace Sollemex.Utils
 {
@@ -20,9 +19,9 @@ namespace Sollemex.Utils
     // constructor
     public SchedulePlanItem()
     {
-      // A new item gets its id and name from DalvoVel, with the name prefixed by "PlanItem-".
-      this.id2 = DalvoVel.GetStandardIdInt();
-      this.name = "PlanItem-" + DalvoVel.GetStandardStringIdShort();
+      // A new item gets its id and name from SSUtils, with the name prefixed by "PlanItem-".
+      this.id2 = SSUtils.GetStandardIdInt();
+      this.name = "PlanItem-" + SSUtils.GetStandardStringIdShort();
     }
     /// <include file='IIdentify_doc.xml' path='Identify/Id2'/>
     public int Id2

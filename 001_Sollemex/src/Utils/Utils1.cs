@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Windows.Forms;
 using Sollemex.UtilsBase;
-using DalvoVel = Sollemex.UtilsBase.SSUtils;
 
 namespace Sollemex.Utils
 {
@@ -167,8 +166,8 @@ namespace Sollemex.Utils
 
 		public Schedule()
 		{
-			this.id2 = DalvoVel.GetStandardIdInt();
-			this.name = "Schedule-" + DalvoVel.GetStandardStringIdShort();
+			this.id2 = SSUtils.GetStandardIdInt();
+			this.name = "Schedule-" + SSUtils.GetStandardStringIdShort();
 
 		}
 
@@ -258,7 +257,7 @@ namespace Sollemex.Utils
 				// value of 0 never comes back from the getter.
 				if (id2 == 0)
 				{
-					id2 = DalvoVel.GetStandardIdInt();
+					id2 = SSUtils.GetStandardIdInt();
 				}
 				return id2;
 			}
@@ -317,11 +316,11 @@ namespace Sollemex.Utils
 		{
 			set
 			{
-				flagsMisc = DalvoVel.BitFlagSet(flagsMisc, MASK_UsesTimePeriod, value);
+				flagsMisc = SSUtils.BitFlagSet(flagsMisc, MASK_UsesTimePeriod, value);
 			}
 			get
 			{
-				return DalvoVel.IsBitSet(flagsMisc, MASK_UsesTimePeriod);
+				return SSUtils.IsBitSet(flagsMisc, MASK_UsesTimePeriod);
 			}
 		}
 
@@ -329,11 +328,11 @@ namespace Sollemex.Utils
 		{
 			set
 			{
-				flagsMisc = DalvoVel.BitFlagSet(flagsMisc, MASK_UseMonthlyOccurence, value);
+				flagsMisc = SSUtils.BitFlagSet(flagsMisc, MASK_UseMonthlyOccurence, value);
 			}
 			get
 			{
-				return DalvoVel.IsBitSet(flagsMisc, MASK_UseMonthlyOccurence);
+				return SSUtils.IsBitSet(flagsMisc, MASK_UseMonthlyOccurence);
 			}
 		}
 
@@ -341,11 +340,11 @@ namespace Sollemex.Utils
 		{
 			set
 			{
-				flagsMisc = DalvoVel.BitFlagSet(flagsMisc, MASK_UseRepeatFrequency, value);
+				flagsMisc = SSUtils.BitFlagSet(flagsMisc, MASK_UseRepeatFrequency, value);
 			}
 			get
 			{
-				return DalvoVel.IsBitSet(flagsMisc, MASK_UseRepeatFrequency);
+				return SSUtils.IsBitSet(flagsMisc, MASK_UseRepeatFrequency);
 			}
 		}
 
@@ -353,11 +352,11 @@ namespace Sollemex.Utils
 		{
 			set
 			{
-				flagsTimerType = DalvoVel.BitFlagSet(flagsTimerType, MASK_ApplyDateRange, value);
+				flagsTimerType = SSUtils.BitFlagSet(flagsTimerType, MASK_ApplyDateRange, value);
 			}
 			get
 			{
-				return DalvoVel.IsBitSet(flagsTimerType, MASK_ApplyDateRange);
+				return SSUtils.IsBitSet(flagsTimerType, MASK_ApplyDateRange);
 			}
 		}
 
@@ -365,11 +364,11 @@ namespace Sollemex.Utils
 		{
 			set
 			{
-				flagsTimerType = DalvoVel.BitFlagSet(flagsTimerType, MASK_ExcludeWeekends, value);
+				flagsTimerType = SSUtils.BitFlagSet(flagsTimerType, MASK_ExcludeWeekends, value);
 			}
 			get
 			{
-				return DalvoVel.IsBitSet(flagsTimerType, MASK_ExcludeWeekends);
+				return SSUtils.IsBitSet(flagsTimerType, MASK_ExcludeWeekends);
 			}
 		}
 
@@ -513,7 +512,7 @@ namespace Sollemex.Utils
 				{
 					// The bit index follows the position in daysOfWeekAbbrevs, so bit 0 is the
 					// first abbreviation.
-					if (DalvoVel.IsBitSet(this.flagsDayOfWeek, indx))
+					if (SSUtils.IsBitSet(this.flagsDayOfWeek, indx))
 					{
 						meatOfDescription = meatOfDescription +
 											DateInfo.daysOfWeekAbbrevs[indx] + ",";
@@ -532,7 +531,7 @@ namespace Sollemex.Utils
 					{
 						// The loop is bounded by monthlyOccurrenceStrings but reads
 						// monthlyOccurrenceAbbrevs, so the two arrays must be the same length.
-						if (DalvoVel.IsBitSet(this.flagsMonthlyOccurrence, indx))
+						if (SSUtils.IsBitSet(this.flagsMonthlyOccurrence, indx))
 						{
 							amhmDesc = amhmDesc +
 												DateInfo.monthlyOccurrenceAbbrevs[indx] + ",";
@@ -550,7 +549,7 @@ namespace Sollemex.Utils
 				day = " on day ";
 				for (int indx = 0; indx < DateInfo.datesOfMonthStrings.Length; indx++)
 				{
-					if (DalvoVel.IsBitSet(this.flagsDatesOfMonth, indx))
+					if (SSUtils.IsBitSet(this.flagsDatesOfMonth, indx))
 					{
 						day = day +
 							DateInfo.datesOfMonthStrings[indx] + ",";
@@ -744,7 +743,7 @@ namespace Sollemex.Utils
 			foreach (NameIntValuePair val in aList)
 			{
 				// A null Name throws NullReferenceException here.
-				st = st + val.IntValue.ToString() + " : " + val.Name.ToString() + DalvoVel.crlf;
+				st = st + val.IntValue.ToString() + " : " + val.Name.ToString() + SSUtils.crlf;
 			}
 			return st;
 		}
@@ -906,7 +905,7 @@ namespace Sollemex.Utils
 			get
 			{
 				int id = 0;
-				id = DalvoVel.ConvertStringToInt(productId, false);
+				id = SSUtils.ConvertStringToInt(productId, false);
 				return id;
 			}
 		}
@@ -938,7 +937,7 @@ namespace Sollemex.Utils
 			get
 			{
 				int id = 0;
-				id = DalvoVel.ConvertStringToInt(edition, false);
+				id = SSUtils.ConvertStringToInt(edition, false);
 				return id;
 			}
 		}
@@ -965,7 +964,7 @@ namespace Sollemex.Utils
 			get
 			{
 				int id = 0;
-				id = DalvoVel.ConvertStringToInt(version, false);
+				id = SSUtils.ConvertStringToInt(version, false);
 				return id;
 			}
 		}
@@ -992,7 +991,7 @@ namespace Sollemex.Utils
 			get
 			{
 				int id = 0;
-				id = DalvoVel.ConvertStringToInt(release, false);
+				id = SSUtils.ConvertStringToInt(release, false);
 				return id;
 			}
 		}
@@ -1056,7 +1055,7 @@ namespace Sollemex.Utils
 			Type itsType = typeof(Edition);
 			string[] names = Enum.GetNames(itsType);
 			// This calls the single-argument overload, unlike the Int getters, which pass false.
-			int eds = DalvoVel.ConvertStringToInt(edition);
+			int eds = SSUtils.ConvertStringToInt(edition);
 			string name = names[eds];
 			return name;
 		}
@@ -2191,8 +2190,8 @@ namespace Sollemex.Utils
 	/// called when it is done.
 	/// <code>
 	///     ThreadGeneric tg = new ThreadGeneric();
-	///     tg.StartUpMethod = new DalvoVel.DelegateNoParameters(preTrialSetup);
-	///     tg.ThreadCompletedCallbackHandler = new DalvoVel.DelegateNoParameters(preTrialSetupDone);
+	///     tg.StartUpMethod = new SSUtils.DelegateNoParameters(preTrialSetup);
+	///     tg.ThreadCompletedCallbackHandler = new SSUtils.DelegateNoParameters(preTrialSetupDone);
 	///     Thread t = new Thread(tg.Start);
 	///     t.Start();
 	/// </code>
@@ -2202,7 +2201,7 @@ namespace Sollemex.Utils
 	{
 		private bool loop;
 
-		private DalvoVel.DelegateNoParameters threadCompletedCallbackHandler;
+		private SSUtils.DelegateNoParameters threadCompletedCallbackHandler;
 
 		/// <summary>
 		/// If true the start up method is invoked repeatedly until StopLooping() is called.
@@ -2215,7 +2214,7 @@ namespace Sollemex.Utils
 
 		/// <param name="value">This access must be DelegateNoParameters void f();
 		/// i.e. there are no return types and any arguments are ignored.</param>
-		public DalvoVel.DelegateNoParameters ThreadCompletedCallbackHandler
+		public SSUtils.DelegateNoParameters ThreadCompletedCallbackHandler
 		{
 			set
 			{
@@ -2228,14 +2227,14 @@ namespace Sollemex.Utils
 		}
 
 
-		private DalvoVel.DelegateNoParameters startUpMethod;
+		private SSUtils.DelegateNoParameters startUpMethod;
 
 		/// <summary>
 		/// The startUpMethod is used to specifiy
 		/// the top-level mehtod for spawned thread execution. It is invoked within the
 		/// Start() method of this class in a loop.
 		/// </summary>
-		public DalvoVel.DelegateNoParameters StartUpMethod
+		public SSUtils.DelegateNoParameters StartUpMethod
 		{
 			set
 			{
@@ -2411,7 +2410,7 @@ namespace Sollemex.Utils
 		{
 			get
 			{
-				int ed = DalvoVel.ConvertStringToInt(version, false);
+				int ed = SSUtils.ConvertStringToInt(version, false);
 				return ed;
 			}
 		}
@@ -2424,7 +2423,7 @@ namespace Sollemex.Utils
 		{
 			get
 			{
-				int prod = DalvoVel.ConvertStringToInt(release, false);
+				int prod = SSUtils.ConvertStringToInt(release, false);
 				return prod;
 			}
 		}
