@@ -35,8 +35,7 @@ namespace Sollemex.Utils
         {
             get
             {
-                string retStr = commandNames[commandId];
-                return retStr;
+                return commandNames[commandId];
             }
         }
 

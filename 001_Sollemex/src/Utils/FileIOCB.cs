@@ -103,8 +103,7 @@ namespace Sollemex.Utils
 		{
 			// Example: "Report : <product> : Pro Edition". DocumentName is used as is, so a full
 			// path set there would show in the title.
-			string titleText=documentName + " : "+SSUtils.AppProductName+" : " + editionName + " Edition";
-			return titleText;
+			return documentName + " : "+SSUtils.AppProductName+" : " + editionName + " Edition";
 		}
         //------------------------------------------------------
         //------------------------------------------------------

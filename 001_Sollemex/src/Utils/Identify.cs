@@ -257,8 +257,7 @@ namespace Sollemex.Utils
         {
             // Copies the references into a new list, so adding to or removing from the result
             // leaves typedList unchanged, while property changes reach the items.
-            List<IIdentify> newList = typedList.Cast<IIdentify>().ToList();
-            return newList;
+            return typedList.Cast<IIdentify>().ToList();
         }
         //--------------------------------------------------------------------------
         //--------------------------------------------------------------------------

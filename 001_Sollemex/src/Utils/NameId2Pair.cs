@@ -83,8 +83,7 @@ namespace Sollemex.Utils
         {
             // A shallow copy: ObjectRef1 and ObjectRef2 still point to the same objects as the
             // original.
-            NameId2Pair thisLE = (NameId2Pair)this.MemberwiseClone();
-            return thisLE;
+            return this.MemberwiseClone();
         }
 
         //-------------------------------------------------------------------

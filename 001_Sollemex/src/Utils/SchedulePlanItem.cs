@@ -74,8 +74,7 @@ namespace Sollemex.Utils
     {
       // This is a member copy: the clone keeps the original's id and shares the same Schedule
       // object, so changes through ScheduleObj show in both items.
-      SchedulePlanItem newObj = (SchedulePlanItem)this.MemberwiseClone();
-      return newObj;
+      return this.MemberwiseClone();
     }
     #endregion
 

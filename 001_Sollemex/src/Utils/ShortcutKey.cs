@@ -175,8 +175,7 @@ namespace Sollemex.Utils
         public object Clone()
         {
             // A shallow copy is enough because both fields are value types.
-            ShortcutKey shortcutKeyObj = (ShortcutKey)this.MemberwiseClone();
-            return shortcutKeyObj;
+            return this.MemberwiseClone();
         }
         //------------------------------------------------------
         //------------------------------------------------------
@@ -242,19 +241,19 @@ namespace Sollemex.Utils
                 numKeys = 11;
 	        }
             keysArray = new Keys[numKeys];
-            keysArray.SetValue((Keys)Keys.D0, 0);
-            keysArray.SetValue((Keys)Keys.D1, 1);
-            keysArray.SetValue((Keys)Keys.D2, 2);
-            keysArray.SetValue((Keys)Keys.D3, 3);
-            keysArray.SetValue((Keys)Keys.D4, 4);
-            keysArray.SetValue((Keys)Keys.D5, 5);
-            keysArray.SetValue((Keys)Keys.D6, 6);
-            keysArray.SetValue((Keys)Keys.D7, 7);
-            keysArray.SetValue((Keys)Keys.D8, 8);
-            keysArray.SetValue((Keys)Keys.D9, 9);
+            keysArray.SetValue(Keys.D0, 0);
+            keysArray.SetValue(Keys.D1, 1);
+            keysArray.SetValue(Keys.D2, 2);
+            keysArray.SetValue(Keys.D3, 3);
+            keysArray.SetValue(Keys.D4, 4);
+            keysArray.SetValue(Keys.D5, 5);
+            keysArray.SetValue(Keys.D6, 6);
+            keysArray.SetValue(Keys.D7, 7);
+            keysArray.SetValue(Keys.D8, 8);
+            keysArray.SetValue(Keys.D9, 9);
 	        if (includeKeyNone == true)
 	        {
-                keysArray.SetValue((Keys)Keys.None, 10);
+                keysArray.SetValue(Keys.None, 10);
 	        }
 	        return keysArray;
         }
@@ -274,7 +273,7 @@ namespace Sollemex.Utils
             // Only the first match is returned; -1 if none. A null list throws.
             for (int i = 0; i < sKeysList.Count; i++)
             {
-                if (sKeyString == (string)sKeysList[i].ToString())
+                if (sKeyString == sKeysList[i].ToString())
                 {
                     index = i;
                     break;

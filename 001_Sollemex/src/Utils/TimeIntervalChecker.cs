@@ -127,8 +127,7 @@ namespace Sollemex.Utils
     {
       get
       {
-        System.TimeSpan tspanElap = new TimeSpan(ElaspedTimeCalc() * oneMilliSecInSystemTicks);
-        return tspanElap;
+        return new TimeSpan(ElaspedTimeCalc() * oneMilliSecInSystemTicks);
       }
     }
     /// <include file='TimeIntervalChecker_doc.xml' path='TimeIntervalChecker/RemainingTimeInMillisecs'/>
@@ -146,8 +145,7 @@ namespace Sollemex.Utils
     {
       get
       {
-        System.TimeSpan tspanElap = new TimeSpan(RemainingTimeCalc() * oneMilliSecInSystemTicks);
-        return tspanElap;
+        return new TimeSpan(RemainingTimeCalc() * oneMilliSecInSystemTicks);
       }
     }
 
@@ -207,7 +205,7 @@ namespace Sollemex.Utils
         startTime = DateTime.Now;
         // The new expiry is now plus what is left. With a 1000 ms interval paused at 400 ms
         // elapsed, the expiry moves to now plus 600 ms.
-        expireTimeTicks = lastStartTimeTicks + (RemainingTimeCalc() * (long)1E4);
+        expireTimeTicks = lastStartTimeTicks + (RemainingTimeCalc() * oneMilliSecInSystemTicks);
         timerState = STATE_RUNNING;
       }
     }
@@ -217,8 +215,8 @@ namespace Sollemex.Utils
         DateTime currTime = DateTime.Now;
         accumulatedTicks = 0;
         lastStartTimeTicks = currTime.Ticks;
-        // The cast to long comes before the multiply, so large intervals do not overflow int.
-        expireTimeTicks = lastStartTimeTicks + ((long)intervalInMillisecs * (long)1E4);
+        // oneMilliSecInSystemTicks is a long, so large intervals do not overflow int.
+        expireTimeTicks = lastStartTimeTicks + (intervalInMillisecs * oneMilliSecInSystemTicks);
         timerState = STATE_READY;
     }
 
@@ -228,7 +226,7 @@ namespace Sollemex.Utils
       // The next period starts at the previous expiry, not at now, so repeated periods do not
       // drift by the delay in noticing expiry.
       startTime = new DateTime(expireTimeTicks);
-      expireTimeTicks = startTime.Ticks + ((long)intervalInMillisecs * (long)1E4);
+      expireTimeTicks = startTime.Ticks + (intervalInMillisecs * oneMilliSecInSystemTicks);
       timerState = STATE_READY;
     }
 #endregion
@@ -256,8 +254,7 @@ namespace Sollemex.Utils
       currTime = System.DateTime.Now;
       // This goes negative once the interval is overrun; IsExpired relies on a result of zero or
       // less.
-      int iMSRemain = this.intervalInMillisecs - ElaspedTimeCalc();
-      return iMSRemain;
+      return this.intervalInMillisecs - ElaspedTimeCalc();
         
     }
 #endregion

@@ -29,7 +29,7 @@ namespace Sollemex.Utils
     /// <summary>A constant ticksMultiplierDays of type Int32.</summary>
     private static int ticksMultiplierDays = (int)(24 * 1E3 * 3600); 
     /// <summary>A constant ticksMultiplierMilliSec of type Int32.</summary>
-    private static int ticksMultiplierMilliSec = (int)1; 
+    private static int ticksMultiplierMilliSec = 1; 
     /// <summary>A constant oneMinuteInSystemTicks of type System.Int32.</summary>
     private static int oneMinuteInSystemTicks = (int)(6E8); 
     /// <summary>A constant oneSececondInSystemTicks of type System.Int32.</summary>
@@ -166,14 +166,12 @@ namespace Sollemex.Utils
     /// <include file='TimeSpanExt_doc.xml' path='TimeSpan/GetTicksFromMilliseconds'/>
     public static long GetTicksFromMilliseconds(int milliSecs)
     {
-      long sysTicks = (long)milliSecs * (long)oneMilliSecInSystemTicks;
-      return sysTicks;
+      return (long)milliSecs * oneMilliSecInSystemTicks;
     }
     public static System.TimeSpan GetTimeSpanFromMilliseconds(int milliSecs)
     {
-      long sysTicks = (long)milliSecs * (long)oneMilliSecInSystemTicks;
-      System.TimeSpan tspan = new TimeSpan(sysTicks);
-      return tspan;
+      long sysTicks = (long)milliSecs * oneMilliSecInSystemTicks;
+      return new TimeSpan(sysTicks);
     }
     public static DateTime DateTimeRemoveMillisec(DateTime aDateTime)
     {
@@ -188,7 +186,7 @@ namespace Sollemex.Utils
     /// <include file='TimeSpanExt_doc.xml' path='TimeSpan/SetToMilliseconds'/>
     public void SetToMilliseconds(int milliSecs)
     {
-      long sysTicks = (long)milliSecs * (long)oneMilliSecInSystemTicks;
+      long sysTicks = (long)milliSecs * oneMilliSecInSystemTicks;
       this.timeSpanObj = new TimeSpan(sysTicks);
     }
 
@@ -354,8 +352,7 @@ namespace Sollemex.Utils
     public object Clone()
     {
       
-      TimeSpanExt newObj = (TimeSpanExt)this.MemberwiseClone();
-      return newObj;
+      return this.MemberwiseClone();
     }
     #endregion
 

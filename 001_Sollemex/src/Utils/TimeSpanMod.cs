@@ -26,7 +26,7 @@ namespace Sollemex.Utils
     /// <summary>A constant ticksMultiplierDays of type Int32.</summary>
     private static int ticksMultiplierDays = (int)(24 * 1E3 * 3600); 
     /// <summary>A constant ticksMultiplierMilliSec of type Int32.</summary>
-    private static int ticksMultiplierMilliSec = (int)1; 
+    private static int ticksMultiplierMilliSec = 1; 
     /// <summary>A constant oneMinuteInSystemTicks of type System.Int32.</summary>
     private static int oneMinuteInSystemTicks = (int)(6E8); 
     /// <summary>A constant oneSececondInSystemTicks of type System.Int32.</summary>
@@ -429,8 +429,7 @@ namespace Sollemex.Utils
     {
       
       // Every field is a value type or a string, so a member copy is independent of the original.
-      TimeSpanMod newObj = (TimeSpanMod)this.MemberwiseClone();
-      return newObj;
+      return this.MemberwiseClone();
     }
     #endregion
 

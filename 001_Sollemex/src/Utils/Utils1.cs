@@ -177,8 +177,7 @@ namespace Sollemex.Utils
 			// Memberwise copy: the clone keeps the same Id, Id2 and Name, so it is not a new
 			// identity. Only the fields are copied, and statics such as the TimePeriods list are
 			// shared anyway.
-			Schedule sched = (Schedule)(this.MemberwiseClone());
-			return sched;
+			return this.MemberwiseClone();
 		}
 
 
@@ -1041,8 +1040,7 @@ namespace Sollemex.Utils
 
 		public override string ToString()
 		{
-			string st = productId + "." + edition + "." + version + "." + release;
-			return st;
+			return productId + "." + edition + "." + version + "." + release;
 		}
 
 		/// <summary>
@@ -1056,8 +1054,7 @@ namespace Sollemex.Utils
 			string[] names = Enum.GetNames(itsType);
 			// This calls the single-argument overload, unlike the Int getters, which pass false.
 			int eds = SSUtils.ConvertStringToInt(edition);
-			string name = names[eds];
-			return name;
+			return names[eds];
 		}
 
 
@@ -1505,20 +1502,17 @@ namespace Sollemex.Utils
 		{
 			// Int32.MinValue and Int32.MaxValue are widened to Int64 here, so the int High and Low
 			// getters of this range round-trip unchanged.
-			Range range = new Range(Int32.MinValue, Int32.MaxValue);
-			return range;
+			return new Range(Int32.MinValue, Int32.MaxValue);
 		}
 
 		public static Range GetValidPositiveIntegerRange()
 		{
-			Range range = new Range(0, Int32.MaxValue);
-			return range;
+			return new Range(0, Int32.MaxValue);
 		}
 
 		public static Range GetValidNegativeIntegerRange()
 		{
-			Range range = new Range(Int32.MinValue, 0);
-			return range;
+			return new Range(Int32.MinValue, 0);
 		}
 
 		public override string ToString()
@@ -2410,8 +2404,7 @@ namespace Sollemex.Utils
 		{
 			get
 			{
-				int ed = SSUtils.ConvertStringToInt(version, false);
-				return ed;
+				return SSUtils.ConvertStringToInt(version, false);
 			}
 		}
 
@@ -2423,8 +2416,7 @@ namespace Sollemex.Utils
 		{
 			get
 			{
-				int prod = SSUtils.ConvertStringToInt(release, false);
-				return prod;
+				return SSUtils.ConvertStringToInt(release, false);
 			}
 		}
 

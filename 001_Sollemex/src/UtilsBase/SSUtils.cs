@@ -479,29 +479,25 @@ namespace Sollemex.UtilsBase
         //----------------------------------------------------------------
         public static System.TimeSpan GetDateTicksFromTimeSpan(System.TimeSpan aTimeSpan)
         {
-            System.TimeSpan ts = new System.TimeSpan(aTimeSpan.Days, 0, 0, 0, 0);
-            return ts;
+            return new System.TimeSpan(aTimeSpan.Days, 0, 0, 0, 0);
         }
 
         //----------------------------------------------------------------
         public static System.TimeSpan GetTimeTicksFromTimeSpan(System.TimeSpan aTimeSpan)
         {
-            System.TimeSpan ts = new System.TimeSpan(0, aTimeSpan.Hours, aTimeSpan.Minutes, aTimeSpan.Seconds, aTimeSpan.Milliseconds);
-            return ts;
+            return new System.TimeSpan(0, aTimeSpan.Hours, aTimeSpan.Minutes, aTimeSpan.Seconds, aTimeSpan.Milliseconds);
         }
 
         //----------------------------------------------------------------
         public static Point PointClone(Point aPoint)
         {
-            Point newPoint = new Point() { X = aPoint.X, Y = aPoint.Y };
-            return newPoint;
+            return new Point() { X = aPoint.X, Y = aPoint.Y };
         }
 
         //----------------------------------------------------------------
         public static Size SizeClone(Size aSize)
         {
-            Size newSize = new Size() { Height = aSize.Height, Width = aSize.Width };
-            return newSize;
+            return new Size() { Height = aSize.Height, Width = aSize.Width };
         }
 
 
@@ -799,7 +795,7 @@ namespace Sollemex.UtilsBase
         {
             int retVal = multiFlags;
 
-            int notMask = bitFlagToClear ^ (int)-1;
+            int notMask = bitFlagToClear ^ -1;
 
             retVal = retVal & notMask;
 
@@ -835,7 +831,7 @@ namespace Sollemex.UtilsBase
             }
             else
             {
-                bitFlags = (uint)(bitFlags & (~BitFlagMask));
+                bitFlags = bitFlags & (~BitFlagMask);
             }
 
             return bitFlags;
@@ -1009,15 +1005,13 @@ namespace Sollemex.UtilsBase
         //----------------------------------------------------------------
         public static string GetStandardStringIdShort()
         {
-            string tmpId = GetRandomString(4, STRING_TYPE_ALPHANUMERIC, true);
-            return tmpId;
+            return GetRandomString(4, STRING_TYPE_ALPHANUMERIC, true);
         }
 
         //----------------------------------------------------------------
         public static string GetStandardStringId()
         {
-            string tmpId = GetRandomString(8, STRING_TYPE_ALPHANUMERIC, true);
-            return tmpId;
+            return GetRandomString(8, STRING_TYPE_ALPHANUMERIC, true);
         }
         //----------------------------------------------------------------
         // Strings Random Number.
@@ -2872,16 +2866,14 @@ namespace Sollemex.UtilsBase
                 aStr = theString + ", " + dt;
             }
 
-            bool retVal = WriteStringToFile(filename, aStr);
-            return retVal;
+            return WriteStringToFile(filename, aStr);
         }
 
 
         //---------------------------------------------------------------------------
         public static bool WriteTimeStampedStringToFile(string filename, string theString)
         {
-            bool retVal = WriteTimeStampedStringToFile(filename, theString, true);
-            return retVal;
+            return WriteTimeStampedStringToFile(filename, theString, true);
         }
         //---------------------------------------------------------------------------
         public static bool WriteStringToFile(string filename, string theString)
@@ -3384,11 +3376,11 @@ namespace Sollemex.UtilsBase
             {
                 // Dates inside defined range are given below: 
                 // Each date: From the appointment start date, run continously. 
-                case 0:    // Run Daily.
+                case Schedule.REPEAT_Daily:    // Run Daily.
                     retValue = SSUtils.ScheduleTestDateForRepeatFrequencyMatch(aSchedule, testDate, repeatType);
                     break;
 
-                case 1:    // Run DoW.
+                case Schedule.REPEAT_Weekly:    // Run DoW.
                     if (!SSUtils.IsBitSet(aSchedule.flagsDayOfWeek, intDoW)) // No match on first check.
                     {
                         retValue = false;
@@ -3409,7 +3401,7 @@ namespace Sollemex.UtilsBase
 
                     break;
 
-                case 2:    // Run Monthly.
+                case Schedule.REPEAT_MonthlyByDate:    // Run Monthly.
                            // Default all in this block to false, set it to true if the dates match. 
 
                     int dom = testDate.Day;
@@ -3501,7 +3493,7 @@ namespace Sollemex.UtilsBase
                 int startDay = DateInfo.GetMillenniumDay(aSchedule.StartDate);
 
                 // Scan forward to first dow of appointment
-                if (repeatType == 1)
+                if (repeatType == Schedule.REPEAT_Weekly)
                 {
                     int offset = 0;
                     int intDoW = (int)testDate.DayOfWeek;
@@ -3750,8 +3742,7 @@ namespace Sollemex.UtilsBase
         /// <param name="itemId"></param>
         public static string TargetIdBadRefErrorString(int itemId)
         {
-            string theId = "Invalid Target Id=" + itemId;
-            return theId;
+            return "Invalid Target Id=" + itemId;
         }
 
         //---------------------------------------------------------------------------
