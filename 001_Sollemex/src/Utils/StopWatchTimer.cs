@@ -27,7 +27,7 @@ namespace Sollemex.Utils
 
   #endregion
 
-  #region Private Fieldss
+  #region Private Fields
 
     /// <summary>A variable timeSpan1 of type System.TimeSpan.</summary>
     private System.TimeSpan timeSpan1 = new TimeSpan(0);
@@ -442,10 +442,9 @@ namespace Sollemex.Utils
 
     private void UpdateTimeSpanObject()
     {
-      int multiplier = systemClockTicksToMilliSec_Div;
       milliSecsRemaining = CalcTicksRemaining();
       // The balance is in milliseconds, so it is scaled to 100 ns ticks for TimeSpan.
-      timeSpan1 = new System.TimeSpan(milliSecsRemaining * multiplier);
+      timeSpan1 = new System.TimeSpan(milliSecsRemaining * systemClockTicksToMilliSec_Div);
 
     }
 
@@ -454,9 +453,6 @@ namespace Sollemex.Utils
     {
 
       this.UpdateTimeSpanObject();
-
-      timeSpan1.ToString();
-
 
       string timeStr = timeSpan1.ToString();
 

@@ -238,19 +238,16 @@ namespace Sollemex.Utils
       // unpadded.
       if (!(suppressZeroHour & (aTimeSpan.Hours == 0)))
       {
-        int xx = aTimeSpan.Hours;
-        hr = xx.ToString() + ":";
+        hr = aTimeSpan.Hours.ToString() + ":";
       }
       // Once hours print, minutes always follow, so 1 h 0 min prints "1:00" and not "1:".
       if (hr != "")
       {
-        int xx1 = aTimeSpan.Minutes;
-        min = xx1.ToString("d2");
+        min = aTimeSpan.Minutes.ToString("d2");
       }
       else if (!(suppressZeroMin & (aTimeSpan.Minutes == 0)))
       {
-        int xx1 = aTimeSpan.Minutes;
-        min = xx1.ToString("d2");
+        min = aTimeSpan.Minutes.ToString("d2");
       }
       if (!suppressSecs)
       {
