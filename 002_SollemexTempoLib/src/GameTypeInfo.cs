@@ -130,12 +130,10 @@ namespace Sollemex.TempoLib
         /// </summary>
         public void InitForGameType(GameType aGameType)
         {
-            // The switch uses the enum's integer value, so case labels 0..5 rely on the GameType
-            // numbering.
             int aGameTypeIndex = (int)aGameType;
-            switch (aGameTypeIndex)
+            switch (aGameType)
             {
-                case 0: // General_Game
+                case GameType.General_Game:
                     name = "General Game";
                     gameTypeStyle = aGameType;
                     pieceValues = new int[] { 1, -1 };
@@ -147,7 +145,7 @@ namespace Sollemex.TempoLib
                     usesPasses = true;
                     usesPenalty = true;
                     break;
-                case 1:// Chess
+                case GameType.Chess:
                     name = "Chess";
                     gameTypeStyle = aGameType;
                     pieceValues = new int[] { 50, 9, 5, 3, 3, 1 };
@@ -157,7 +155,7 @@ namespace Sollemex.TempoLib
                     usesMoveNotation = true;
                     usesMoves = true;
                     break;
-                case 2: // Go
+                case GameType.Go:
                     name = "Go";
                     gameTypeStyle = aGameType;
                     pieceValues = new int[] { 1, 1 };
@@ -167,7 +165,7 @@ namespace Sollemex.TempoLib
                     usesMoves = true;
                     captureVerb = "Score";
                     break;
-                case 3: // Scrabble
+                case GameType.Scrabble:
                     NameIntValuePair npenalty, npick, nbonus;
 
                     name = "Scrabble";
@@ -185,9 +183,9 @@ namespace Sollemex.TempoLib
                     // below.
                     pieceValues = new int[] { 1, 3, 3, 2, 1, 4, //A,B,C,D,E,F
 											  2, 4, 1, 8, 5, 1, //G,H,I,J,K,L
-											  3, 1, 1, 3, BOARD_GONG, 1,//M,N,O,P,Q,R
+											  3, 1, 1, 3, 10, 1,//M,N,O,P,Q,R
 											  1, 1, 1, 4, 4, 8, //S,T,U,V,W,X
-											  4, BOARD_GONG, 0};	//Y,Z,Blank
+											  4, 10, 0};	//Y,Z,Blank
                     pieceNames = new string[]{"A","B","C","D","E","F",
 											  "G","H","I","J","K","L",
 											  "M","N","O","P","Q","R",
@@ -209,7 +207,7 @@ namespace Sollemex.TempoLib
                     usesMoves = true;
                     showPieceTotalsInStats = false;
                     break;
-                case 4: // Checkers
+                case GameType.Checkers:
                     name = "Checkers";
                     gameTypeStyle = aGameType;
                     pieceValues = new int[] { 2, 1 };
@@ -219,7 +217,7 @@ namespace Sollemex.TempoLib
                     usesMoveNotation = true;
                     usesMoves = true;
                     break;
-                case 5: // Boggle
+                case GameType.Boggle:
                     name = "Boggle";
                     gameTypeStyle = aGameType;
                     pieceValues = new int[] { 1, 1, 2, 3, 5, 11 };
@@ -249,8 +247,7 @@ namespace Sollemex.TempoLib
         /// </summary>
         public object Clone()
         {
-            GameTypeInfo aGameTypeInfo = (GameTypeInfo)this.MemberwiseClone();
-            return aGameTypeInfo;
+            return this.MemberwiseClone();
         }
     }
     #endregion
