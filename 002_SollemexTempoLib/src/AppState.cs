@@ -172,10 +172,8 @@ namespace Sollemex.TempoLib
                 // player 3 at (60,60).
                 gameDispLoc[i] = new Point(i*20, i*20);
 
-                Size sz = new Size(390, 390);
-                gameDispSize[i] = sz;
+                gameDispSize[i] = new Size(390, 390);
             }
-            System.Windows.Forms.InputLanguage ipl = System.Windows.Forms.InputLanguage.DefaultInputLanguage;
             moveKeyBothPlayers = System.Windows.Forms.Keys.Space;
             // Called last so fields still null after construction get a usable value.
             InitNullValues();
@@ -187,18 +185,18 @@ namespace Sollemex.TempoLib
         /// </summary>
         public void InitNullValues()
         {
-            if ((object)mruFilesList == null)
+            if (mruFilesList == null)
             {
                 mruFilesList = new List<string>();
             }
             // A bare ColorGroup with no colours set, unlike passesColor which gets its default
             // pair.
-            if ((object)gameClockBorderColor == null)
+            if (gameClockBorderColor == null)
             {
                 gameClockBorderColor = new ColorGroup();
             }
 
-            if ((object)passesColor == null)
+            if (passesColor == null)
             {
                 passesColor = new ColorGroup();
                 passesColor.Color1 = System.Drawing.Color.Cyan;
@@ -220,11 +218,11 @@ namespace Sollemex.TempoLib
         {
             // A file saved without this field would leave it null, so it is read as the oldest
             // version.
-            if ((object)versionRel == null)
+            if (versionRel == null)
             {
                 versionRel = "0.0";
             }
-            VersionRelease curVerRel = new VersionRelease((string)null);
+            VersionRelease curVerRel = new VersionRelease(null);
             VersionRelease verRel = new VersionRelease(versionRel);
             int compareResult = verRel.CompareTo(curVerRel);
             if (compareResult != 0)
@@ -295,12 +293,9 @@ namespace Sollemex.TempoLib
         {
             AppState aAppState		= (AppState)this.MemberwiseClone();
 
-            ColorGroup newTimerColor = (ColorGroup)this.timerColor.Clone();
-            aAppState.timerColor = newTimerColor;
-            ColorGroup newClockColor = (ColorGroup)this.clockColor.Clone();
-            aAppState.clockColor = newClockColor;
-            ColorGroup newTimerExpiredColor = (ColorGroup)this.timerExpiredColor.Clone();
-            aAppState.timerExpiredColor = newTimerExpiredColor;
+            aAppState.timerColor = (ColorGroup)this.timerColor.Clone();
+            aAppState.clockColor = (ColorGroup)this.clockColor.Clone();
+            aAppState.timerExpiredColor = (ColorGroup)this.timerExpiredColor.Clone();
 
             return aAppState;
         }

@@ -126,8 +126,7 @@ namespace Sollemex.TempoLib
         {
             // The clone is shallow. All fields are strings or ints, so the copy shares no mutable
             // state.
-            Persona newObj = (Persona)this.MemberwiseClone();
-            return newObj;
+            return this.MemberwiseClone();
         }
 
         public static void SetDefaultNames(string[] defaultNamesIn)
@@ -148,11 +147,9 @@ namespace Sollemex.TempoLib
             if (avatarIndex < 0 | avatarIndex > 7)     // clip to Person1-8 range
                 avatarIndex = avatarIndex % 8;
 
-            Bitmap bm;
             // Picks files Person1.png through Person8.png from the executable folder.
             string pngName = SSUtils.appExecutablePath + @"\Person" + (avatarIndex+1) + ".png";
-            bm = UIUtils.OpenBitMap(pngName);
-            return bm;
+            return UIUtils.OpenBitMap(pngName);
         }
 
         public override string ToString()

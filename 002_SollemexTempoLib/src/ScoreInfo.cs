@@ -179,8 +179,7 @@ namespace Sollemex.TempoLib
 
         public object Clone()
         {
-            ScoreInfo newObj = (ScoreInfo)this.MemberwiseClone();
-            return newObj;
+            return this.MemberwiseClone();
         }
 
         // Returns move type depending on what kind of info there is.

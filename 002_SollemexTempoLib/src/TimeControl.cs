@@ -190,9 +190,7 @@ namespace Sollemex.TempoLib
             TimeControl timeControl = null;
             Period period;
 
-            Int32 presetIndex = gamePresetIndex;
-
-            switch (presetIndex)
+            switch (gamePresetIndex)
             {
                 case 0: // Time Limit - 50 mins
                     timeControl = new TimeControl(1);
@@ -379,37 +377,36 @@ namespace Sollemex.TempoLib
         }
         public string GetFullDefinition()
         {
-            // Used as the line separator for the whole summary.
-            string deff = Environment.NewLine;
-            string returnDeff = "Game Time Controls Summary" + deff + deff + "Name: " + name;
+            string crlf = Environment.NewLine;
+            string returnDeff = "Game Time Controls Summary" + crlf + crlf + "Name: " + name;
             // An empty description is left out of the summary entirely.
             if (description != "")
-                returnDeff += deff + "Description: " + description;
+                returnDeff += crlf + "Description: " + description;
 
-            returnDeff += deff + deff + "Attributes ";
-            returnDeff += deff + "---------- ";
+            returnDeff += crlf + crlf + "Attributes ";
+            returnDeff += crlf + "---------- ";
 
             if (AutoAdvancePeriods)
-                returnDeff += deff + "Auto advance to next period when a period time expires.";
+                returnDeff += crlf + "Auto advance to next period when a period time expires.";
             if (SynchronizePeriods)
-                returnDeff += deff + "All players advance to the next period at the same time.";
+                returnDeff += crlf + "All players advance to the next period at the same time.";
             if (CarryForwardUnusedTime)
-                returnDeff += deff + "Carry forward any remaining time to next period. ";
+                returnDeff += crlf + "Carry forward any remaining time to next period. ";
             if (LastPeriodIsOT)
-                returnDeff += deff + "Last period is Over Time (OT).  ";
+                returnDeff += crlf + "Last period is Over Time (OT).  ";
             if (StopClocksWhenOnlyOnePlayerIsActive)
-                returnDeff += deff + "Stop game in last period when only one player has time remaining.  ";
+                returnDeff += crlf + "Stop game in last period when only one player has time remaining.  ";
             if (AutoEliminatePlayers)
-                returnDeff += deff + "Auto Eliminate players that lose on time or game rules.  ";
+                returnDeff += crlf + "Auto Eliminate players that lose on time or game rules.  ";
             if (StartNextClockImmediate)
-                returnDeff += deff + "Next player clock starts immediately when a player completes his/her turn.  ";
+                returnDeff += crlf + "Next player clock starts immediately when a player completes his/her turn.  ";
             if (CarryForwardUnusedPasses)
-                returnDeff += deff + "Carry forward any unused passes to next period. ";
+                returnDeff += crlf + "Carry forward any unused passes to next period. ";
 
-            returnDeff += deff + deff + "Number of periods: " + periodList.Count.ToString();
+            returnDeff += crlf + crlf + "Number of periods: " + periodList.Count.ToString();
             foreach (Period period in periodList)
             {
-                returnDeff += deff + deff + period.GetFullDefinition();
+                returnDeff += crlf + crlf + period.GetFullDefinition();
             }
 
             return returnDeff;
@@ -474,8 +471,7 @@ namespace Sollemex.TempoLib
         /// </summary>
         public Object Clone()
         {
-            Period clonePeriod = (Period)MemberwiseClone();
-            return clonePeriod;
+            return MemberwiseClone();
         }
 
         public static Int32 NextNewPeriodNumber
