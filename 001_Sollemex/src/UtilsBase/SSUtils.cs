@@ -1590,7 +1590,7 @@ namespace Sollemex.UtilsBase
         {
             bool appendSecToMin = true;
 
-            string timeToText = aTimeSpan.ToString();
+            string timeToText = "";
             int hours = aTimeSpan.Hours;
             int mins = aTimeSpan.Minutes;
             int secs = aTimeSpan.Seconds;
@@ -1600,25 +1600,23 @@ namespace Sollemex.UtilsBase
             string tSep = ":";
             bool minHasBeenDisplayed = false;
 
-            timeToText = "";
-
             // Hours int: show if > 0 or alwaysShowLevel = HOUR
-            if ((hours > 0) | (forceMode >= 3))
+            if ((hours > 0) | (forceMode >= TIME_FORCE_HOURS))
             {
                 timeToText = timeToText + PadSingleDigitToTwo(hours.ToString()) + tSep;
-                forceMode = 3; // Done, show hours because hours > 0;
+                forceMode = TIME_FORCE_HOURS; // Done, show hours because hours > 0;
             }
 
             // Minutes int
-            if ((mins > 0) | (forceMode >= 2))
+            if ((mins > 0) | (forceMode >= TIME_FORCE_MINS))
             {
                 timeToText = timeToText + (PadSingleDigitToTwo(mins.ToString()));
-                forceMode = 2;
+                forceMode = TIME_FORCE_MINS;
                 minHasBeenDisplayed = true;
             }
 
             // Seconds in
-            if ((secs > 0) | (forceMode >= 1))
+            if ((secs > 0) | (forceMode >= TIME_FORCE_SECS))
             {
                 string s2d = "";
                 if ((appendSecToMin) | (minHasBeenDisplayed))
@@ -1630,15 +1628,15 @@ namespace Sollemex.UtilsBase
             }
 
             // MilliSeconds
-            if (milliSecPrecision > 0)
+            if (milliSecPrecision > TIME_MILLIPRECISION_NONE)
             {
                 pStr = milliSecs.ToString("d3");
-                if (milliSecPrecision == 1)
+                if (milliSecPrecision == TIME_MILLIPRECISION_1)
                 {
                     pStr = pStr.Substring(0, 1);
                 }
 
-                if (milliSecPrecision == 2)
+                if (milliSecPrecision == TIME_MILLIPRECISION_2)
                 {
                     pStr = pStr.Substring(0, 2);
                 }
