@@ -34,7 +34,7 @@ namespace Sollemex.UILib
 
 			// Button 2 is the Cancel button of the base dialog; only OK stays, as there is nothing
 			// to cancel.
-			SetButtonVisibility(2, false); // hide the "Cancel" button on the OKCancelDialog dialog.
+			SetButtonVisibility(BUTTON_CANCEL, false); // hide the "Cancel" button on the OKCancelDialog dialog.
 
 			Description = "";		// no description showing
 			this.Text = "About " + SSUtils.AppProductName;

@@ -330,18 +330,18 @@ namespace Sollemex.UILib
 
         private void SkinColorsSet()
         {
-            ColorGroup ackgrndClrs = UIUtils.AppSkinColor;
-            ackgrndClrs.SetControlColors(this);
-            ackgrndClrs.SetControlColors(this.btAdd);
-            ackgrndClrs.SetControlColors(this.btEdit);
-            ackgrndClrs.SetControlColors(this.btInsert);
-            ackgrndClrs.SetControlColors(this.btMoveDown);
-            ackgrndClrs.SetControlColors(this.btMoveUp);
-            ackgrndClrs.SetControlColors(this.btRemove);
-            ackgrndClrs.SetControlColors(this.btRemoveAll);
-            ackgrndClrs.SetControlColors(this.btReplace);
-            ackgrndClrs.SetControlColors(this.btUndoRemove);
-            ackgrndClrs.SetControlColors(this.listBox1);
+            ColorGroup skinColors = UIUtils.AppSkinColor;
+            skinColors.SetControlColors(this);
+            skinColors.SetControlColors(this.btAdd);
+            skinColors.SetControlColors(this.btEdit);
+            skinColors.SetControlColors(this.btInsert);
+            skinColors.SetControlColors(this.btMoveDown);
+            skinColors.SetControlColors(this.btMoveUp);
+            skinColors.SetControlColors(this.btRemove);
+            skinColors.SetControlColors(this.btRemoveAll);
+            skinColors.SetControlColors(this.btReplace);
+            skinColors.SetControlColors(this.btUndoRemove);
+            skinColors.SetControlColors(this.listBox1);
             UIUtils.AppSkinColorTextBox.SetControlColors(this.tbInputBox);            
         }
 
@@ -813,7 +813,7 @@ namespace Sollemex.UILib
                 dupedObject = duplicateObjectCallbackHandler(aObject);
             }
 
-            return (object) dupedObject;
+            return dupedObject;
         }
 
         /// <summary>
@@ -885,8 +885,7 @@ namespace Sollemex.UILib
 
         public object NameIntValuePairGetNew()
         {
-            NameIntValuePair nVPair = new NameIntValuePair();
-            return nVPair;
+            return new NameIntValuePair();
 
         }
 

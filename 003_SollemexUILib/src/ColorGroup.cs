@@ -132,8 +132,7 @@ namespace Sollemex.UILib
 		{
 			get
 			{
-				String hex = SSUtils.GetHexStringFromInt(this.Color2.ToArgb());
-				return hex;
+				return SSUtils.GetHexStringFromInt(this.Color2.ToArgb());
 			}
 		}//eom
 
@@ -141,8 +140,7 @@ namespace Sollemex.UILib
 		{
 			get
 			{
-				String hex = SSUtils.GetHexStringFromInt(this.Color1.ToArgb());
-				return hex;
+				return SSUtils.GetHexStringFromInt(this.Color1.ToArgb());
 			}
 		}//eom
 

@@ -38,7 +38,7 @@ namespace Sollemex.UILib
 
 		private string NewNameGet()
 		{
-			return "Color Theme-" + SSUtils.GetRandomString(4, 2, true);
+			return "Color Theme-" + SSUtils.GetRandomString(4, SSUtils.STRING_TYPE_ALPHANUMERIC, true);
 		}//eom
 		#endregion
 

@@ -829,8 +829,7 @@ namespace Sollemex.UILib
 
         public static AttrId AttrIdSetAFlag(AttrId flagToSet, AttrId attrFlags)
         {
-            AttrId retFlags = attrFlags | flagToSet;
-            return retFlags;
+            return attrFlags | flagToSet;
         } // AttrIdSetAFlag
 
 
@@ -851,8 +850,7 @@ namespace Sollemex.UILib
         /// </summary>
         public static AttrId DispAttrsGetAll()
         {
-            DispAttrs.AttrId retVal = (DispAttrs.AttrId)(-1);
-            return retVal;
+            return (DispAttrs.AttrId)(-1);
         }
 
         /// <summary>

@@ -439,8 +439,8 @@ namespace Sollemex.UILib
         /// </summary>
         private void LocationInit()
         {   
-            SetButtonVisibility(3, true);
-            SetButtonText(3, "Clear All");
+            SetButtonVisibility(BUTTON_3, true);
+            SetButtonText(BUTTON_3, "Clear All");
             // Manual start position is needed, or the Location set on the next line is not used
             // when the form is shown.
             StartPosition = FormStartPosition.Manual;
@@ -752,8 +752,7 @@ namespace Sollemex.UILib
         {
             // Before the dialog closes this is the value passed in; afterwards it is whatever the
             // closing handler copied from the text box.
-            int singleInt = Value1;
-            return singleInt;
+            return Value1;
         }
 
         /// <summary>

@@ -50,7 +50,7 @@ namespace Sollemex.UILib {
 		}
 
 		public static string GetNewId() {
-			return SSUtils.GetRandomString(8, 2, true);
+			return SSUtils.GetRandomString(8, SSUtils.STRING_TYPE_ALPHANUMERIC, true);
 		}
 
 		#endregion
@@ -61,8 +61,7 @@ namespace Sollemex.UILib {
 		public object Clone() {
 			// The fields are immutable strings, so the shallow copy is independent of the
 			// original.
-			NameIdPair aNameIdPair1 = (NameIdPair)this.MemberwiseClone();
-			return aNameIdPair1;
+			return this.MemberwiseClone();
 		}
 
 		#endregion

@@ -129,7 +129,7 @@ namespace Sollemex.UILib
             else
                 toolTipStatus.RemoveAll();
 
-            UIUtils.MessageWithSeveritySet((ToolStripStatusLabel)this.statusMsg, msg, severity);
+            UIUtils.MessageWithSeveritySet(this.statusMsg, msg, severity);
             // Once started, the timer keeps running; the tick handler only clears the message.
             if (!timerAppPulse.Enabled) {
                 timerAppPulse.Enabled = true;
@@ -216,7 +216,7 @@ namespace Sollemex.UILib
                 // Checked once per 1000 ms tick while a message is showing.
                 if (statusMsgPersistTimeChecker.IsExpired) {
                     statusMsgShowing = false;
-                    UIUtils.MessageWithSeverityClear((ToolStripStatusLabel)this.statusMsg);
+                    UIUtils.MessageWithSeverityClear(this.statusMsg);
                     toolTipStatus.RemoveAll();
                     statusMsgPersistTimeChecker.Reset();
                 }

@@ -90,9 +90,9 @@ namespace Sollemex.UILib
 			panel1.Dock = DockStyle.Fill;
 
 			// Button 3 becomes Save As, handled by OkCanelDlgButton3Action.
-			SetButtonVisibility(3,true);
+			SetButtonVisibility(BUTTON_3,true);
 
-			SetButtonText(3,"Save As");
+			SetButtonText(BUTTON_3,"Save As");
 		}
 
 

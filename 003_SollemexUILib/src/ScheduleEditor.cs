@@ -723,7 +723,7 @@ namespace Sollemex.UILib
             // Invalid text leaves the previous RepeatFrequency in the schedule.
             if (textBoxIntRangeControlRepeatFrequency.IsValid == true)
             {
-                schedObj.RepeatFrequency = (int)textBoxIntRangeControlRepeatFrequency.TextBoxValue;
+                schedObj.RepeatFrequency = textBoxIntRangeControlRepeatFrequency.TextBoxValue;
             }
 
             int repeatType = schedObj.RepeatType;
@@ -897,7 +897,7 @@ namespace Sollemex.UILib
             UIUtils.MessageWithSeverityClear(statusMsg);
             if (textBoxIntRangeControlDateRangeDuration.IsValid == true)
             {
-                int duration = (int)textBoxIntRangeControlDateRangeDuration.TextBoxValue;
+                int duration = textBoxIntRangeControlDateRangeDuration.TextBoxValue;
                 // Time of day is stripped, so the end date starts at midnight.
                 DateTime endDate = new DateTime(schedObj.StartDate.Date.Ticks);
 
@@ -917,14 +917,14 @@ namespace Sollemex.UILib
                 int repeatType = schedObj.RepeatType;
                 switch (repeatType)
                 {
-                    case 0:
-                        repeatFreqDaily = (int)textBoxIntRangeControlRepeatFrequency.TextBoxValue;
+                    case Schedule.REPEAT_Daily:
+                        repeatFreqDaily = textBoxIntRangeControlRepeatFrequency.TextBoxValue;
                         break;
-                    case 1:
-                        repeatFreqWeekly = (int)textBoxIntRangeControlRepeatFrequency.TextBoxValue;
+                    case Schedule.REPEAT_Weekly:
+                        repeatFreqWeekly = textBoxIntRangeControlRepeatFrequency.TextBoxValue;
                         break;
-                    case 2:
-                        repeatFreqMonthly = (int)textBoxIntRangeControlRepeatFrequency.TextBoxValue;
+                    case Schedule.REPEAT_MonthlyByDate:
+                        repeatFreqMonthly = textBoxIntRangeControlRepeatFrequency.TextBoxValue;
                         break;
                     default:
                         break;

@@ -66,7 +66,7 @@ namespace Sollemex.UILib
 			if (readOnly)
 			{
 				textBox1.ReadOnly = readOnly;
-				SetButtonVisibility(2, false);
+				SetButtonVisibility(BUTTON_CANCEL, false);
 				Description = "";
 			}
 		}

@@ -255,7 +255,7 @@ namespace Sollemex.UILib
 
 			// An empty Id is replaced with a random one before the caller sees the result.
 			if (tpObj.Id == "")
-			    tpObj.Id = SSUtils.GetRandomString(4,2,true);
+			    tpObj.Id = SSUtils.GetRandomString(4, SSUtils.STRING_TYPE_ALPHANUMERIC, true);
 
 		}
 

@@ -684,14 +684,12 @@ namespace Sollemex.UILib
         public static Font FontCopyPrintSized(Font currFont)
         {
             // for printing 8.25f is a good size
-            Font newFont = new Font(currFont.FontFamily, 8.25f, currFont.Style);
-            return newFont;
+            return new Font(currFont.FontFamily, 8.25f, currFont.Style);
         }
 
         public static string FontAttributesForPrint(Font currFont)
         {
-            string desc = currFont.FontFamily.Name + ", " + currFont.Style.ToString() +", " + currFont.Size.ToString();
-            return desc;
+            return currFont.FontFamily.Name + ", " + currFont.Style.ToString() +", " + currFont.Size.ToString();
         }
 
         public static Font EZFontDialog(Font currFont)
@@ -1278,8 +1276,7 @@ namespace Sollemex.UILib
             // form give x = 1920 - 200 = 1720, with y always 0.
             pHor = (vscrnWdth / 2) - (formSize.Width / 2);
 
-            Point p = new Point(pHor, pVert);
-            return p;
+            return new Point(pHor, pVert);
         }
 
         public static Point PopupCalcBestLocation(Point originPoint, Size formSize)
