@@ -134,7 +134,6 @@ namespace Sollemex.UILib
             get { return useAppSkinColor; }
             set
             {
-                Color currCntrlColor = SystemColors.ControlText;
                 useAppSkinColor = value;
                 // Turning the skin off resets both groups to system colours. Turning it on keeps
                 // whatever groups are currently set.
@@ -217,23 +216,22 @@ namespace Sollemex.UILib
         public static void MessageWithSeveritySet(ToolStripStatusLabel aLabel, string msg, Severity severityType)
         {
 
-            int intSevType = (int)severityType;
             // Each label gets the severity name as a prefix, for example "Warning: ", except None,
             // which has no icon and no prefix.
             string sSeverity = severityType.ToString() + ": ";
-            switch (intSevType)
+            switch (severityType)
             {
-                case ((int)(Severity.None)):
+                case Severity.None:
                     aLabel.Image = null;
                     sSeverity = "";
                     break;
-                case ((int)(Severity.Info)):
+                case Severity.Info:
                     aLabel.Image = Sollemex.UILib.Properties.Resources.Info;
                     break;
-                case ((int)(Severity.Warning)):
+                case Severity.Warning:
                     aLabel.Image = Sollemex.UILib.Properties.Resources.Warning;
                     break;
-                case ((int)(Severity.Error)):
+                case Severity.Error:
                     aLabel.Image = Sollemex.UILib.Properties.Resources.Error;
                     break;
             }
@@ -321,7 +319,7 @@ namespace Sollemex.UILib
                     // Recursive call here to set colors for lower levels of the heirarchy
                     SetSubMenuItemColor(menuItem2, clrGrp);
                 }
-                #endregion}
+                #endregion
 
             }
         }
@@ -567,12 +565,9 @@ namespace Sollemex.UILib
             DialogResult result = intDlg.ShowDialog();
             if (result == DialogResult.OK)
             {
-                if (result == DialogResult.OK)
+                if (intDlg.IsValidValueBothValues)
                 {
-                    if (intDlg.IsValidValueBothValues)
-                    {
-                        newPoint = intDlg.PointGet();
-                    }
+                    newPoint = intDlg.PointGet();
                 }
             }
             return newPoint;
@@ -591,7 +586,7 @@ namespace Sollemex.UILib
                 initTimeInMillisec = 0;
             }
 
-            int idx = -1;
+            int timeInMillisecs = -1;
             TimeSpanExt timeSpan = new TimeSpanExt(initTimeInMillisec);
             TimeSpanExtDialog dlg = new TimeSpanExtDialog(timeSpan);
             dlg.Title = s;
@@ -605,10 +600,10 @@ namespace Sollemex.UILib
                 {
                     // Returns the total milliseconds as an int, or -1 when the dialog was
                     // cancelled or its input was invalid.
-                    idx = (int)(dlg.TimeSpanExtObj.TimeSpanObj.TotalMilliseconds);
+                    timeInMillisecs = (int)(dlg.TimeSpanExtObj.TimeSpanObj.TotalMilliseconds);
                 }
             }
-            return idx;
+            return timeInMillisecs;
         }
 
         public static int EZTimeSpanExtDialog(string title, int initTimeInMillisec)
@@ -631,7 +626,7 @@ namespace Sollemex.UILib
                 initTimeInMillisec = 0;
             }
 
-            int idx = -1;
+            int timeInMillisecs = -1;
             TimeSpanMod span = new TimeSpanMod(0);
             span.Milliseconds = initTimeInMillisec;
             TimeSpanDialog dlg = new TimeSpanDialog(span);
@@ -645,10 +640,10 @@ namespace Sollemex.UILib
                 if (dlg.InputIsValid)
                 {
                     // The value returned is TotalTicks of the returned object, cast to int.
-                    idx = (int)(dlg.TimeSpanModReturnObject.TotalTicks);
+                    timeInMillisecs = (int)(dlg.TimeSpanModReturnObject.TotalTicks);
                 }
             }
-            return idx;
+            return timeInMillisecs;
         }
 
 
@@ -869,7 +864,7 @@ namespace Sollemex.UILib
                     ShortcutKeysClearOnMenuItem(menuItem2);
                     ShortcutKeysClearOnSubMenuItems(menuItem2);
                 }
-                #endregion}
+                #endregion
 
             }
         }
@@ -899,7 +894,7 @@ namespace Sollemex.UILib
                     SetEnableOnMenuItem(menuItem2, enableMode);
                     SetEnableOnSubMenuItems(menuItem2, enableMode);
                 }
-                #endregion}
+                #endregion
 
             }
         }
@@ -1061,7 +1056,7 @@ namespace Sollemex.UILib
         {
             DialogResult result = DialogResult.OK;
             bool showSaveDialog = false;
-            bool dlgResult = false;
+            bool fileExists = false;
             // The new parameters created for a null argument are local, so the caller never sees
             // the chosen file name.
             if (dlgParms == null)
@@ -1077,8 +1072,8 @@ namespace Sollemex.UILib
             }
             else
             {
-                dlgResult = File.Exists(dlgParms.FileName);
-                if (!dlgResult)
+                fileExists = File.Exists(dlgParms.FileName);
+                if (!fileExists)
                 {
                     showSaveDialog = true;
                 }
@@ -1117,7 +1112,7 @@ namespace Sollemex.UILib
             DateTime dt = DateTime.Today;
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
 
-            int dursn = Schedule.TestDurationInDays;
+            int durationInDays = Schedule.TestDurationInDays;
 
             // A null schedule produces no output and no editor window.
             if (aSchedule != null)
@@ -1136,16 +1131,16 @@ namespace Sollemex.UILib
                 Schedule.ShowDateDescription = save;
 
                 sb.AppendLine("Test dates: From " + DateTime.Today.ToShortDateString()
-                    + " to " + DateTime.Today.AddDays(dursn).ToShortDateString()
-                    + " (" + dursn.ToString() + " days).");
+                    + " to " + DateTime.Today.AddDays(durationInDays).ToShortDateString()
+                    + " (" + durationInDays.ToString() + " days).");
 
                 sb.AppendLine(SSUtils.horzRule2);
                 sb.AppendLine("Schedule criteria is met on the following dates.");
 
                 bool noResults = true;
-                // Tests dursn consecutive days, starting today. The last day shown in the header
+                // Tests durationInDays consecutive days, starting today. The last day shown in the header
                 // range is not itself tested.
-                for (int i = 0; i < dursn; i++)
+                for (int i = 0; i < durationInDays; i++)
                 {
                     isOK = SSUtils.ScheduleCheckDateIsOK(aSchedule, dt);
                     if (isOK)
@@ -1648,8 +1643,6 @@ namespace Sollemex.UILib
             LinearGradientBrush aLinGrad = new LinearGradientBrush(rec, UIUtils.gradColors[strtClrIdx],
                 UIUtils.gradColors[endClrIdx], LinearGradientMode.Vertical);
 
-            string debugStr1 = UIUtils.gradColors[strtClrIdx].ToString() + ","
-                + UIUtils.gradColors[endClrIdx].ToString();
 
             // Needs at least four characters, or Substring throws. Only the first four are used,
             // spaced out: "1234" becomes "1 2 3 4".
