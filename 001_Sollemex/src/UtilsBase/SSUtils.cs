@@ -578,8 +578,7 @@ namespace Sollemex.UtilsBase
 
         public static System.Text.Encoding TextEncodingGet(Sollemex.Utils.TextEncoding textEncodingType)
         {
-            int intValue = (int)textEncodingType;
-            return TextEncodingGet(intValue);
+            return TextEncodingGet((int)textEncodingType);
         }
 
         public static System.Text.Encoding TextEncodingGet(int textEncodingIndex)
@@ -631,9 +630,9 @@ namespace Sollemex.UtilsBase
 
             if (rangeSpan != 0)
             {
-                decimal glideOffsetLV = (decimal)number;
-                decimal glideLimitLV = (decimal)rangeSpan;
-                decimal tempDV = glideOffsetLV / glideLimitLV;
+                decimal decNumber = (decimal)number;
+                decimal decRangeSpan = (decimal)rangeSpan;
+                decimal tempDV = decNumber / decRangeSpan;
                 tempDV = 100 * tempDV;
                 returnValue = (int)tempDV;
             }
@@ -677,9 +676,7 @@ namespace Sollemex.UtilsBase
         //---------------------------------------------------------------------
         public static int ConvertStringToInt(string inString)
         {
-            int value = 1;
-            value = ConvertStringToInt(inString, true);
-            return value;
+            return ConvertStringToInt(inString, true);
         }
 
         //---------------------------------------------------------------------
@@ -721,17 +718,17 @@ namespace Sollemex.UtilsBase
         //---------------------------------------------------------------------
         public static string[] EnumGetValuesStrings(System.Type enumType)
         {
-            Array motionTypeArray = System.Enum.GetValues(enumType);
+            Array enumValues = System.Enum.GetValues(enumType);
 
-            string[] strMotionTypeArray = new string[motionTypeArray.Length];
+            string[] valueStrings = new string[enumValues.Length];
 
-            for (int i = 0; i < motionTypeArray.Length; i++)
+            for (int i = 0; i < enumValues.Length; i++)
             {
                 // Convert value to string type.
-                strMotionTypeArray[i] = motionTypeArray.GetValue(i).ToString();
+                valueStrings[i] = enumValues.GetValue(i).ToString();
             }
 
-            return strMotionTypeArray;
+            return valueStrings;
         }
 
 
@@ -1169,11 +1166,9 @@ namespace Sollemex.UtilsBase
             ICloneable aCloneable;
             ICloneable newCopy;
 
-            object tmp;
             foreach (T t in typedList)
             {
-                tmp = t;
-                aCloneable = (ICloneable)tmp;
+                aCloneable = (ICloneable)t;
                 newCopy = (ICloneable)(aCloneable.Clone());
                 retList.Add((T)newCopy);
             }
@@ -1187,12 +1182,10 @@ namespace Sollemex.UtilsBase
             string[] retArr = new string[typedList.Count];
 
             int i = 0;
-            object tmp;
 
             foreach (T t in typedList)
             {
-                tmp = t;
-                retArr[i] = tmp.ToString();
+                retArr[i] = t.ToString();
                 i++;
             }
 
@@ -1205,12 +1198,10 @@ namespace Sollemex.UtilsBase
             object[] retArr = new object[typedList.Count];
 
             int i = 0;
-            object tmp;
 
             foreach (T t in typedList)
             {
-                tmp = t;
-                retArr[i] = tmp;
+                retArr[i] = t;
                 i++;
             }
 
@@ -1223,12 +1214,10 @@ namespace Sollemex.UtilsBase
             ArrayList retArr = new ArrayList();
 
 
-            object tmp;
 
             foreach (T t in typedList)
             {
-                tmp = t;
-                retArr.Add(tmp);
+                retArr.Add(t);
             }
 
             return retArr;
@@ -1240,12 +1229,10 @@ namespace Sollemex.UtilsBase
             List<string> retArr = new List<string>();
 
             string str;
-            object tmp;
 
             foreach (T t in typedList)
             {
-                tmp = t;
-                str = tmp.ToString();
+                str = t.ToString();
                 retArr.Add(str);
             }
 
@@ -1872,8 +1859,8 @@ namespace Sollemex.UtilsBase
         //---------------------------------------------------------------------------
         public static void DirectoryDeleteAllFiles(string sourceFolder)
         {
-            string[] apis = SSUtils.GetDirectoryFileList(sourceFolder);
-            foreach (string str in apis)
+            string[] files = SSUtils.GetDirectoryFileList(sourceFolder);
+            foreach (string str in files)
             {
                 SSUtils.DeleteFile(str);
             }
@@ -1973,7 +1960,7 @@ namespace Sollemex.UtilsBase
             {
                 if (uriText.Substring(0, 2) == "\\\\")
                 {
-                    return 1;
+                    return (int)FileSpecType.Network;
                 }
             }
 
@@ -1982,11 +1969,11 @@ namespace Sollemex.UtilsBase
                 string str = uriText.ToUpper();
                 if (str.Contains("://"))
                 {
-                    return 2;
+                    return (int)FileSpecType.IP;
                 }
             }
 
-            return 0; // undetermined.
+            return (int)FileSpecType.LocalMachine; // undetermined.
         }
 
         //======================================================================
@@ -2691,7 +2678,7 @@ namespace Sollemex.UtilsBase
 
             catch (System.Exception e)
             {
-                string msgErr = "File " + " may be corrupted, an incompatible version, or not the correct type file. ";
+                string msgErr = "File " + SSUtils.DESER_ERR_MSG;
                 WriteMessageToAppLog(e, msgErr, informUserOnError);
             }
             finally
@@ -2799,7 +2786,7 @@ namespace Sollemex.UtilsBase
 
             catch (System.Exception e)
             {
-                string msg1 = "File " + " may be corrupted, an incompatible version, or not the correct type file. ";
+                string msg1 = "File " + SSUtils.DESER_ERR_MSG;
                 WriteMessageToAppLog(e, msg1);
                 obj = null;
             }
@@ -2921,9 +2908,7 @@ namespace Sollemex.UtilsBase
         //---------------------------------------------------------------------------
         public static bool DeleteAppLogIfExceedsMaxSize()
         {
-            bool exceeded = DeleteFileIfExceedsMaxSize(appLogFileName, appLogFileMaxSize);
-
-            return exceeded;
+            return DeleteFileIfExceedsMaxSize(appLogFileName, appLogFileMaxSize);
         }
 
 
@@ -2995,21 +2980,20 @@ namespace Sollemex.UtilsBase
                 XmlReaderSettings readerSettings = new XmlReaderSettings();
                 readerSettings.DtdProcessing = DtdProcessing.Prohibit;
                 readerSettings.XmlResolver = null;
-                XPathDocument pdf;
+                XPathDocument xPathDoc;
                 using (XmlReader xmlReader = XmlReader.Create(tmpXmlPath, readerSettings))
                 {
-                    pdf = new XPathDocument(xmlReader);
+                    xPathDoc = new XPathDocument(xmlReader);
                 }
 
                 writer = new XmlTextWriter(outFilePathForXform, System.Text.Encoding.UTF8);
                 writer.Formatting = System.Xml.Formatting.Indented;
-                xslt.Transform(pdf, null, writer);
+                xslt.Transform(xPathDoc, null, writer);
             }
 
             catch (System.Exception e)
             {
-                string eMsg = e.Message;
-                PopUpExceptionMessageToUser(eMsg);
+                PopUpExceptionMessageToUser(e.Message);
             }
 
             finally
@@ -3228,9 +3212,7 @@ namespace Sollemex.UtilsBase
 
             c = s1.ToCharArray()[0];
 
-            int retVal = (int)c;
-
-            return retVal;
+            return (int)c;
         }
 
         // Abstract: Converts hexadecimal bytes to byte[] array.
