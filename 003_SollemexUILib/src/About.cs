@@ -60,7 +60,7 @@ namespace Sollemex.UILib
 			pi = pi + "Manufacturer: " + Application.CompanyName + Environment.NewLine;
 			pi = pi + SSUtils.COPYR + Environment.NewLine;
 			pi = pi + "All rights reserved." + Environment.NewLine;
-			pi = pi + "http://www.vendor.example" + Environment.NewLine;
+			pi = pi + SSUtils.WEBHOMEURI + Environment.NewLine;
 
 			//----
 			// Show program info in the Richtext box
@@ -89,9 +89,9 @@ namespace Sollemex.UILib
 
 		private void SkinColorsSet ( )
 		{
-			ColorGroup		  cg = UIUtils.AppSkinColor;
-			cg.SetControlColors ( panel1 );
-			cg.SetControlColors ( rtBoxExtPgmData	);
+			ColorGroup		  skinColors = UIUtils.AppSkinColor;
+			skinColors.SetControlColors ( panel1 );
+			skinColors.SetControlColors ( rtBoxExtPgmData	);
 		}
 
 		/// <summary>link to website
@@ -99,7 +99,7 @@ namespace Sollemex.UILib
 		/// </summary>
 		private void linkLabelWebHome_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			System.Diagnostics.Process.Start("http://www.vendor.example");
+			System.Diagnostics.Process.Start(SSUtils.WEBHOMEURI);
 		}
 
 		/// <summary>link to end user license agreement

@@ -80,13 +80,13 @@ namespace Sollemex.UILib
 		
 		private void SkinColorsSet()
 		{
-			ColorGroup acg = UIUtils.AppSkinColor;
+			ColorGroup skinColors = UIUtils.AppSkinColor;
 
-			acg.SetControlColors(this);
+			skinColors.SetControlColors(this);
 
-			acg.SetControlColors(btSet12AM);
-			acg.SetControlColors(btSetMidnight);
-			acg.SetControlColors(statusStrip1);
+			skinColors.SetControlColors(btSet12AM);
+			skinColors.SetControlColors(btSetMidnight);
+			skinColors.SetControlColors(statusStrip1);
 
 			UIUtils.AppSkinColorTextBox.SetControlColors(tbName);
 		}
@@ -104,7 +104,6 @@ namespace Sollemex.UILib
 		{
 			int vertSpace = 0;
 
-			int horzSpace = (this.Width - ClientSize.Width) / 2;
 
 			int vertSpace2 = (this.Height - ClientSize.Height) ;
 
@@ -247,7 +246,6 @@ namespace Sollemex.UILib
 		/// </summary>
 		void TimePeriodEditor_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			Size wsz = this.Size;
 			// Merges each edited time with the original value held in tp.
 			tpObj.StartTime = DateInfo.InsertNewTimeIntoDate(tp.StartTime, tpObj.StartTime);
 			tpObj.EndTime   = DateInfo.InsertNewTimeIntoDate(tp.EndTime, tpObj.EndTime);
