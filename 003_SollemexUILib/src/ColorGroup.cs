@@ -286,10 +286,10 @@ namespace Sollemex.UILib
 		{
 			// Rebuilding each colour from its ARGB value keeps only the colour value, so a named
 			// colour comes back unnamed.
-			int c1Alpha = Color1.ToArgb();
-			int c2Alpha = Color2.ToArgb();
-			Color c1 = Color.FromArgb(c1Alpha);
-			Color c2 = Color.FromArgb(c2Alpha);
+			int c1Argb = Color1.ToArgb();
+			int c2Argb = Color2.ToArgb();
+			Color c1 = Color.FromArgb(c1Argb);
+			Color c2 = Color.FromArgb(c2Argb);
 			ColorGroup returnCG = (ColorGroup)this.MemberwiseClone();
 			// A clone always receives a fresh id instead of sharing the source's id.
 			returnCG.Id2 = SSUtils.GetStandardIdInt();

@@ -735,12 +735,10 @@ namespace Sollemex.UILib
             // Set first so the visible fields and the width match single-value mode before the
             // value is shown.
             NumberOfValues = 1;
-            string nameVal = nameOfValue;
             // The caption becomes "Set " followed by the given name, for example "Set Count".
             Text = "Set " + nameOfValue;
-            int ThisInt = aInt;
-            Value1 = ThisInt;
-            LabelTextSet(1, nameVal);
+            Value1 = aInt;
+            LabelTextSet(1, nameOfValue);
         }
 
         /// <summary>
@@ -815,7 +813,7 @@ namespace Sollemex.UILib
             NumberOfValues = 2;
             Value1Range = fullIntRange;
             Value2Range = fullIntRange;
-            string xValStr = "X"; ;
+            string xValStr = "X";
             string yValStr = "Y";
 
             Text = "Set Point ";
@@ -864,7 +862,7 @@ namespace Sollemex.UILib
             NumberOfValues = 4;
             Value1Range = fullIntRange;
             Value2Range = fullIntRange;
-            string xValStr = "X"; ;
+            string xValStr = "X";
             string yValStr = "Y";
             string widthStr = "Width";
             string heightStr = "Height";
