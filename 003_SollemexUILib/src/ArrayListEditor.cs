@@ -608,7 +608,7 @@ namespace Sollemex.UILib
             // empty list it clears the selection.
             if (listBox1.Items.Count == 0)
             {
-                idx = -1;
+                idx = NO_SELECTION;
             }
             else if (currIdx > (listBox1.Items.Count - 1))
             {
@@ -625,13 +625,13 @@ namespace Sollemex.UILib
         /// </summary>
         public System.Collections.ArrayList GetResultArrayList()
         {
-            ArrayList stringList = new ArrayList();
+            ArrayList resultList = new ArrayList();
             foreach (object item in listBox1.Items)
             {
-                stringList.Add(item);  
+                resultList.Add(item);  
             }
 
-            return stringList;
+            return resultList;
         }
 
         public List<NameId2Pair> GetNameId2FromResultArrayList()
@@ -676,9 +676,7 @@ namespace Sollemex.UILib
         {
             ArrayList stringList = GetResultArrayList();
 
-            string[] stringArray = SSUtils.GetStingArrayFromArrayList(stringList);
-
-            return stringArray;
+            return SSUtils.GetStingArrayFromArrayList(stringList);
 
         }
 
@@ -991,7 +989,7 @@ namespace Sollemex.UILib
 
             // A successful duplicate leaves strResult empty, and the status label then keeps what
             // InsertListItem set, such as its maximum-reached message.
-            if (currIdx == -1)
+            if (currIdx == NO_SELECTION)
             {
                 strResult = "Nothing is selected.";
                 lbStatus.Text = strResult;

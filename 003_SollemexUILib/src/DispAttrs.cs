@@ -822,9 +822,7 @@ namespace Sollemex.UILib
 
         public static AttrId AttrIdClearAFlag(AttrId flagToClear, AttrId attrFlags)
         {
-            AttrId retFlags = attrFlags & ~flagToClear;
-
-            return retFlags;
+            return attrFlags & ~flagToClear;
         } // AttrIdClearAFlag
 
         public static AttrId AttrIdSetAFlag(AttrId flagToSet, AttrId attrFlags)
